@@ -1,0 +1,37 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+
+namespace ExcelLibInterop
+{
+	public partial class JsonExecutor : IDisposable
+	{
+		private unsafe NativeHandle* _inst;
+
+		unsafe internal JsonExecutor(NativeHandle* inst)
+		{
+			_inst = inst;
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				blv();
+			}
+			else
+			{
+				blw();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize((object)this);
+			GC.KeepAlive((object)this);
+		}
+	}
+}

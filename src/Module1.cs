@@ -1,0 +1,1867 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Security;
+using System.Threading;
+using System.Windows.Media;
+using quarefen.excel;
+using NativeLayouts;
+
+namespace c {
+
+internal static partial class Module1
+{
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* __onexitend_app_domain;
+
+	[FixedAddressValueType]
+	internal static int exitHandled;
+
+	[FixedAddressValueType]
+	internal static int exitHookRegistered;
+
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+
+	[FixedAddressValueType]
+	internal static Progress startupProgressA;
+
+	[FixedAddressValueType]
+	internal static Progress startupProgressB;
+
+	[FixedAddressValueType]
+	internal static Progress exitProgressA;
+
+	[FixedAddressValueType]
+	internal static ulong __exit_list_size_app_domain;
+
+	[FixedAddressValueType]
+	internal static bool nativeInitialized;
+
+	[FixedAddressValueType]
+	internal static Progress exitProgressB;
+
+	[FixedAddressValueType]
+	internal static unsafe void* managedValueHandle;
+
+	[FixedAddressValueType]
+	internal static int initRefCount;
+
+	[DllImport("KERNEL32.dll")]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SecurityCritical]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void* DecodePointer(void* _Ptr);
+
+	[DllImport("KERNEL32.dll")]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SuppressUnmanagedCodeSecurity]
+	[SecurityCritical]
+	public static extern unsafe void* EncodePointer(void* _Ptr);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe WString* ConcatWString(WString* p0, WString* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void _invalid_parameter_noinfo_noreturn();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void delete(void* p0, ulong p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void ReleaseNarrowBuffer(sbyte* p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* @new(ulong p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void FreeSized(void* p0, ulong p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern int __CxxQueryExceptionSize();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe int __CxxDetectRethrow(void* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe WString* CopyWString(WString* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void ReleaseWString(WString* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe IObjectFactory* CreateObjectFactory();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe uint RegisterClipboardFormatW(char* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe int GlobalUnlock(void* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* GlobalLock(void* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe _iobuf* _wfopen(char* p0, char* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* GlobalFree(void* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe ulong fwrite(void* p0, ulong p1, ulong p2, _iobuf* p3);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe ulong GlobalSize(void* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe int fclose(_iobuf* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void _wsplitpath(char* p0, char* p1, char* p2, char* p3, char* p4);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe char* WStringToChars(WString* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static extern unsafe bool IsWStringEmpty(WString* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern double round(double p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* AllocateBlock(ulong p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe WString* AppendNarrowChars(WString* p0, char* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe WString* ConcatWStrings(WString* p0, WString* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void ReleaseNarrowString(sbyte* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static extern unsafe bool TryGetOsTraits(hj* p0, OperatingSystemTraits* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe eg* CopyStreamState(eg* p0, hi* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[return: MarshalAs(UnmanagedType.U1)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern bool IsRuntimeReady();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe bool IsEmptyContainer(ag* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe bool TryReadTextImport(ag* p0, TextImportOptions* p1);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static extern unsafe bool TryReadTextRange(ag* p0, int p1, int p2, TextImportOptions* p3);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe EFileFormats GetFileFormat(ag* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void DisposeStream(gq* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe void SetClipboardFormatData(EClipboardFormat p0, gr* p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void FreeBlock(void* p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void* _getFiberPtrId();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern void _cexit();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern void Sleep(uint p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern void abort();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern void __security_init_cookie();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern unsafe void** __current_exception_context();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	internal static extern void terminate();
+
+	[DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	internal static extern unsafe void** __current_exception();
+
+	internal static unsafe void DisposeAuAllocator(au* b) {
+	}
+
+	internal static unsafe void DisposeBxtyAllocator(ax._Bxty* b) {
+	}
+
+	internal static unsafe ulong GetMaxAllocationSize(ae* b) {
+		return 9223372036854775807uL;
+	}
+
+	internal static unsafe sbyte* AllocateWithCapacity(aq* _Al, ulong* _Capacity) {
+		*(long*)_Capacity = *(long*)_Capacity + 1;
+		ulong num = (ulong)(*(long*)_Capacity);
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		*(long*)_Capacity = *(long*)_Capacity + -1;
+		return (sbyte*)ptr;
+	}
+
+	internal static unsafe void DeallocateCa(NativeBlock11* b) {
+		acn(b);
+	}
+
+	internal static unsafe void DisposeArAllocator(ar* b) {
+	}
+
+	internal static unsafe void DisposeAvBxty(av._Bxty* b) {
+	}
+
+	internal static unsafe ulong GetMaxElementCount(ag* b) {
+		return 9223372036854775806uL;
+	}
+
+	internal static unsafe char* AllocateCharBuffer(bc* b, ulong _Count) {
+		if (_Count > 9223372036854775807uL) {
+			abb();
+		}
+		ulong num = _Count << 1;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (char*)ptr;
+	}
+
+	internal static unsafe void DestroyCpAllocator(cp* b) {
+		aee(b);
+	}
+
+	internal static unsafe void DestroyCnAllocator(NativeBlock03* b) {
+		aeh(b);
+	}
+
+	internal static unsafe void DestroyClAllocator(NativeBlock19* b) {
+		aei(b);
+	}
+
+	internal static unsafe void DestroyCkAllocator(NativeBlock04* b) {
+		aej(b);
+	}
+
+	internal static unsafe void DestroyCmAllocator(cm* b) {
+		aek(b);
+	}
+
+	internal static unsafe ag* MoveAssignAg(ag* b, ag* _Right) {
+		if (b == _Right) {
+			return b;
+		}
+		aco(b);
+		ael(b, _Right);
+		return b;
+	}
+
+	internal static unsafe void DestroyPivotGroupByRange(PivotGroupByPart* _First, PivotGroupByPart* _Last, cu* _Al) {
+	}
+
+	internal static unsafe void DestroyUlongRange(ulong* _First, ulong* _Last, cz* _Al) {
+	}
+
+	internal static unsafe void DestroyIntRange(int* _First, int* _Last, db* _Al) {
+	}
+
+	internal static unsafe PivotGroupByPart* AllocatePivotGroupByParts(cu* b, ulong _Count) {
+		if (_Count > 4611686018427387903uL) {
+			abb();
+		}
+		ulong num = _Count << 2;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (PivotGroupByPart*)ptr;
+	}
+
+	internal static unsafe PivotPageFilterItem* AllocatePivotPageFilterItems(cv* b, ulong _Count) {
+		if (_Count > 461168601842738790uL) {
+			abb();
+		}
+		ulong num = _Count * 40;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (PivotPageFilterItem*)ptr;
+	}
+
+	internal static unsafe PivotDataFieldUIData* AllocatePivotDataFieldUIData(cw* b, ulong _Count) {
+		if (_Count > 177372539170284150uL) {
+			abb();
+		}
+		ulong num = _Count * 104;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (PivotDataFieldUIData*)ptr;
+	}
+
+	internal static unsafe ulong* AllocateUlongs(cz* b, ulong _Count) {
+		if (_Count > 2305843009213693951uL) {
+			abb();
+		}
+		ulong num = _Count << 3;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (ulong*)ptr;
+	}
+
+	internal static unsafe PivotFieldUIData* AllocatePivotFieldUIData(da* b, ulong _Count) {
+		if (_Count > 209622091746699450uL) {
+			abb();
+		}
+		ulong num = _Count * 88;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (PivotFieldUIData*)ptr;
+	}
+
+	internal static unsafe int* AllocateInts(db* b, ulong _Count) {
+		if (_Count > 4611686018427387903uL) {
+			abb();
+		}
+		ulong num = _Count << 2;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (int*)ptr;
+	}
+
+	internal static unsafe void DestroyDoubleRange(double* _First, double* _Last, du* _Al) {
+	}
+
+	internal static unsafe double* AllocateDoubles(du* b, ulong _Count) {
+		if (_Count > 2305843009213693951uL) {
+			abb();
+		}
+		ulong num = _Count << 3;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (double*)ptr;
+	}
+
+	internal static unsafe ag* AllocateAgs(cb* b, ulong _Count) {
+		if (_Count > 576460752303423487uL) {
+			abb();
+		}
+		ulong num = _Count << 5;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (ag*)ptr;
+	}
+
+	internal static Color ColorFromRgb(uint color) {
+		Color result = default(Color);
+		result.R = (byte)((color >> 16) & 0xFF);
+		result.G = (byte)((color >> 8) & 0xFF);
+		result.B = (byte)(color & 0xFF);
+		result.A = byte.MaxValue;
+		return result;
+	}
+
+	internal static unsafe void delete(void* A_0, void* A_1, d.__clr_placement_new_t A_2) {
+	}
+
+	internal static unsafe void DisposeTableSelection(TableSelection* b) {
+		akd((NativeBlock09*)b);
+	}
+
+	internal static unsafe void DisposeEoReference(eo.reference* b) {
+	}
+
+	internal static uint ColorToRgb(Color Color) {
+		int num = Color.R << 8;
+		int num2 = Color.G | num;
+		int num3 = num2 << 8;
+		return (uint)(Color.B | num3);
+	}
+
+	[SpecialName]
+	internal static unsafe NativeSlotD* AssignGcHandle(NativeSlotD* b, NativeSlotD* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreePasswordProviderHandle(NativeSlotA* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[SpecialName]
+	internal static unsafe NativeSlotA* AssignPasswordProviderHandle(NativeSlotA* b, NativeSlotA* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	internal static unsafe void DisposeDt(NativeBlock12* b) {
+		akc(b);
+	}
+
+	internal static unsafe void DisposeAnAllocator(an* b) {
+		akk((NativeBlock21*)b);
+	}
+
+	[SpecialName]
+	internal static unsafe NativeBlock8B* AssignProgressBarHandle(NativeBlock8B* b, NativeBlock8B* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	internal static unsafe void DisposeAoAllocator(NativeBlock09* b) {
+		akd(b);
+	}
+
+	internal static unsafe void DisposeAzAllocator(NativeBlock21* b) {
+		akk(b);
+	}
+
+	internal static unsafe void DestroySelectionRange(TableSelection.Selection* _First, TableSelection.Selection* _Last, ba* _Al) {
+	}
+
+	internal static unsafe void DestroyAkRange(ak* _First, ak* _Last, ew* _Al) {
+	}
+
+	internal static unsafe void DestroyUintRange(uint* _First, uint* _Last, ex* _Al) {
+	}
+
+	internal static unsafe void DisposeEz(ez* b) {
+	}
+
+	internal static unsafe TableSelection.Selection* AllocateSelections(ba* b, ulong _Count) {
+		if (_Count > 658812288346769700uL) {
+			abb();
+		}
+		ulong num = _Count * 28;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (TableSelection.Selection*)ptr;
+	}
+
+	internal static unsafe ak* AllocateAks(ew* b, ulong _Count) {
+		if (_Count > 9223372036854775807uL) {
+			abb();
+		}
+		ulong num = _Count << 1;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (ak*)ptr;
+	}
+
+	internal static unsafe uint* AllocateUints(ex* b, ulong _Count) {
+		if (_Count > 4611686018427387903uL) {
+			abb();
+		}
+		ulong num = _Count << 2;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (uint*)ptr;
+	}
+
+	internal static unsafe void DisposeFp(fp* b) {
+		amw((fz*)b, (gc*)b);
+	}
+
+	internal static unsafe void DisposeFv(NativeBlock20* b) {
+		ami(b);
+	}
+
+	internal static unsafe void DisposeFo(NativeBlock16* b) {
+		amj(b);
+	}
+
+	internal static unsafe void DisposeAt(at* b) {
+	}
+
+	internal static unsafe gb* InitListNode(gb* b, fy* _Pnode, fz* _Plist) {
+		*(long*)b = (long)_Pnode;
+		return b;
+	}
+
+	internal static unsafe void DisposeAwBxty(aw._Bxty* b) {
+	}
+
+	internal static unsafe void InitFx(fx* b) {
+		*(long*)b = (long)anb((gc*)b);
+	}
+
+	internal static unsafe void DestroyByteRange(byte* _First, byte* _Last, gd* _Al) {
+	}
+
+	internal static unsafe fy* AllocateFy(gc* b, ulong _Count) {
+		if (_Count > 288230376151711743uL) {
+			abb();
+		}
+		ulong num = _Count * 64;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (fy*)ptr;
+	}
+
+	internal static unsafe ulong GetMaxNodeCount(af* b) {
+		return 9223372036854775806uL;
+	}
+
+	internal static unsafe void DisposeGk(gk* b) {
+		aob((gj*)b);
+	}
+
+	internal static unsafe fu* AllocateFu(ga* b, ulong _Count) {
+		if (_Count > 461168601842738790uL) {
+			abb();
+		}
+		ulong num = _Count * 40;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (fu*)ptr;
+	}
+
+	internal static unsafe char* AllocateCharsB(bb* b, ulong _Count) {
+		if (_Count > 9223372036854775807uL) {
+			abb();
+		}
+		ulong num = _Count << 1;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (char*)ptr;
+	}
+
+	internal static unsafe void delete(void* A_0, void* A_1, e.__clr_placement_new_t A_2) {
+	}
+
+	internal static unsafe void DisposeRefCountBase(_Ref_count_base* b) {
+	}
+
+	internal static unsafe void* GetRefCountTarget(_Ref_count_base* b, type_info* A_0) {
+		return null;
+	}
+
+	internal static uint ColorToArgb(Color Color) {
+		int num = Color.A << 8;
+		int num2 = Color.R | num;
+		int num3 = num2 << 8;
+		int num4 = Color.G | num3;
+		int num5 = num4 << 8;
+		return (uint)(Color.B | num5);
+	}
+
+	internal static unsafe void DisposeViewerRedirector(ExcelLibInterop.IViewerUnmanagedRedeirector* b, ChartData* data) {
+	}
+
+	internal static unsafe void DisposeResourceProvider(IResourceProvider* b) {
+	}
+
+	internal static unsafe void DisposeEventsSubscriber(IEventsSubscriber* b) {
+	}
+
+	internal static unsafe void DisposeLogWriter(LogWriter* b) {
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool IsAsyncTaskCallbackReady(IAsyncTaskCallback* b) {
+		return false;
+	}
+
+	internal static unsafe void DisposeProgressBar(IProgressBar* b) {
+	}
+
+	internal static unsafe void DisposeCrashlytics(ICrashlytics* b) {
+	}
+
+	internal static unsafe void DisposeClipboardConverter(IClipboardClientConverter* b) {
+	}
+
+	internal static unsafe void RegisterFirstExitHandler()
+	{
+		_atexit_m((delegate*<void>)(&auj));
+	}
+
+	internal static unsafe void RegisterSecondExitHandler()
+	{
+		_atexit_m((delegate*<void>)(&aul));
+	}
+
+	internal static unsafe string WStringToString(WString* str)
+	{
+		return new string(WStringToChars(str));
+	}
+
+	internal static unsafe void DestroyGs(gs* b) {
+		bat((ia*)b, (ib*)b);
+	}
+
+	internal static unsafe void DisposeGx(gx* b) {
+		ayx(b);
+	}
+
+	internal static unsafe void DisposeGy(NativeBlock14* b) {
+		ayy(b);
+	}
+
+	internal static unsafe void DisposeGv(gv* b) {
+		ayz(b);
+	}
+
+	internal static unsafe void DisposeHe(NativeBlock07* b) {
+		aza(b);
+	}
+
+	internal static unsafe void DisposeGt(NativeBlock02* b) {
+		azb(b);
+	}
+
+	internal static unsafe void DisposeHg(NativeBlock08* b) {
+		azc(b);
+	}
+
+	internal static unsafe void DisposeHh(hh* b) {
+		azd(b);
+	}
+
+	internal static unsafe void DisposeFb(NativeBlock15* b) {
+		aze(b);
+	}
+
+	internal static unsafe void DisposeHq(NativeBlock06* b) {
+		azh(b);
+	}
+
+	internal static unsafe void DisposeHr(NativeBlock01* b) {
+		azi(b);
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.ITableViewListener GetTableViewListener(NativeBlock8A* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.ITableViewListener)target.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe NativeBlock8A* SetTableViewListener(NativeBlock8A* b, ExcelLibInterop.ITableViewListener t) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void ReleaseTableViewListener(NativeBlock8A* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeBlock8A* AllocateTableViewListenerHandle(NativeBlock8A* b) {
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.IClipboardClientConverter GetClipboardConverter(NativeSlotB* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.IClipboardClientConverter)target.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeSlotB* SetClipboardConverter(NativeSlotB* b, ExcelLibInterop.IClipboardClientConverter t) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void ReleaseClipboardConverter(NativeSlotB* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal static unsafe NativeSlotB* AllocateClipboardConverterHandle(NativeSlotB* b) {
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.ICrashlytics GetCrashlytics(NativeSlotC* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.ICrashlytics)target.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe NativeSlotC* SetCrashlytics(NativeSlotC* b, ExcelLibInterop.ICrashlytics t) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void ReleaseCrashlytics(NativeSlotC* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal static unsafe NativeSlotC* AllocateCrashlyticsHandle(NativeSlotC* b) {
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.AsyncTaskCallback GetAsyncTaskCallback(NativeSlotD* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.AsyncTaskCallback)target.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe NativeSlotD* SetAsyncTaskCallback(NativeSlotD* b, ExcelLibInterop.AsyncTaskCallback t) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void ReleaseAsyncTaskCallback(NativeSlotD* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.ProgressBar GetProgressBar(NativeBlock8B* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.ProgressBar)target.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeBlock8B* SetProgressBar(NativeBlock8B* b, ExcelLibInterop.ProgressBar t) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void ReleaseProgressBar(NativeBlock8B* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.LogWriter GetLogWriter(NativeSlotE* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.LogWriter)target.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.LogWriter GetLogWriterCopy(NativeSlotE* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.LogWriter)target.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void ReleaseLogWriter(NativeSlotE* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[SpecialName]
+	internal static unsafe NativeSlotE* AssignLogWriterHandle(NativeSlotE* b, NativeSlotE* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeSlotE* AllocateLogWriterHandle(NativeSlotE* b) {
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	internal static unsafe void DisposeDs(ds* b) {
+		azn(b);
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.EventsSubscriber GetEventsSubscriber(NativeSlotF* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.EventsSubscriber)target.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.EventsSubscriber GetEventsSubscriberCopy(NativeSlotF* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.EventsSubscriber)target.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void ReleaseEventsSubscriber(NativeSlotF* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[SpecialName]
+	internal static unsafe NativeSlotF* AssignEventsSubscriberHandle(NativeSlotF* b, NativeSlotF* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal static unsafe NativeSlotF* AllocateEventsSubscriberHandle(NativeSlotF* b) {
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.ResourceProviderBase GetResourceProvider(NativeSlotG* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.ResourceProviderBase)target.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe NativeSlotG* SetResourceProvider(NativeSlotG* b, ExcelLibInterop.ResourceProviderBase t) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void ReleaseResourceProvider(NativeSlotG* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal static unsafe NativeSlotG* AllocateResourceProviderHandle(NativeSlotG* b) {
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.Viewer GetViewer(NativeSlotH* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.Viewer)target.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeSlotH* SetViewer(NativeSlotH* b, ExcelLibInterop.Viewer t) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void ReleaseViewer(NativeSlotH* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[SpecialName]
+	internal static unsafe NativeSlotH* AssignViewerHandle(NativeSlotH* b, NativeSlotH* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeSlotH* AllocateViewerHandle(NativeSlotH* b) {
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	internal static unsafe void DisposeHw(NativeBlock10* b) {
+		azq(b);
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.PasswordProviderBase GetPasswordProvider(NativeSlotA* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.PasswordProviderBase)target.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe NativeSlotA* SetPasswordProvider(NativeSlotA* b, ExcelLibInterop.PasswordProviderBase t) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeSlotA* AllocatePasswordProviderHandle(NativeSlotA* b) {
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.IClipboardClientConverter GetClipboardConverterCopy(NativeSlotB* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.IClipboardClientConverter)target.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.ICrashlytics GetCrashlyticsCopy(NativeSlotC* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.ICrashlytics)target.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.ResourceProviderBase GetResourceProviderCopy(NativeSlotG* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.ResourceProviderBase)target.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.Viewer GetViewerCopy(NativeSlotH* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.Viewer)target.Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ExcelLibInterop.PasswordProviderBase GetPasswordProviderCopy(NativeSlotA* b) {
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (ExcelLibInterop.PasswordProviderBase)target.Target;
+	}
+
+	internal static unsafe void DisposeHv(hv* b) {
+		*(long*)b = bbf((ib*)b);
+	}
+
+	internal static unsafe void DestroySortCriteriaRange(SortCriteria* _First, SortCriteria* _Last, ih* _Al) {
+	}
+
+	internal static unsafe void DestroyDrRange(dr* _First, dr* _Last, ii* _Al) {
+	}
+
+	internal static unsafe ij* AllocateIj(ib* b, ulong _Count) {
+		if (_Count > 230584300921369395uL) {
+			abb();
+		}
+		ulong num = _Count * 80;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (ij*)ptr;
+	}
+
+	internal static unsafe FontRun* AllocateFontRuns(ic* b, ulong _Count) {
+		if (_Count > 115292150460684697uL) {
+			abb();
+		}
+		ulong num = _Count * 160;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (FontRun*)ptr;
+	}
+
+	internal static unsafe ImageInfo* AllocateImageInfos(ie* b, ulong _Count) {
+		if (_Count > 288230376151711743uL) {
+			abb();
+		}
+		ulong num = _Count << 6;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (ImageInfo*)ptr;
+	}
+
+	internal static unsafe NameUIData* AllocateNameUIData(ig* b, ulong _Count) {
+		if (_Count > 177372539170284150uL) {
+			abb();
+		}
+		ulong num = _Count * 104;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (NameUIData*)ptr;
+	}
+
+	internal static unsafe SortCriteria* AllocateSortCriteria(ih* b, ulong _Count) {
+		if (_Count > 2305843009213693951uL) {
+			abb();
+		}
+		ulong num = _Count << 3;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (SortCriteria*)ptr;
+	}
+
+	internal static unsafe hc* AllocateHc(hy* b, ulong _Count) {
+		if (_Count > 2305843009213693951uL) {
+			abb();
+		}
+		ulong num = _Count << 3;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (hc*)ptr;
+	}
+
+	[SpecialName]
+	internal static unsafe NativeSlotB* AssignClipboardConverterHandle(NativeSlotB* b, NativeSlotB* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	[SpecialName]
+	internal static unsafe NativeSlotC* AssignCrashlyticsHandle(NativeSlotC* b, NativeSlotC* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	[SpecialName]
+	internal static unsafe NativeSlotG* AssignResourceProviderHandle(NativeSlotG* b, NativeSlotG* r) {
+		IntPtr intPtr = new IntPtr(*(long*)r);
+		GCHandle target = (GCHandle)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		return b;
+	}
+
+	internal static unsafe dr* AllocateDr(ii* b, ulong _Count) {
+		if (_Count > 2305843009213693951uL) {
+			abb();
+		}
+		ulong num = _Count << 3;
+		void* ptr;
+		if (num >= 4096) {
+			ptr = acg(num);
+		} else {
+			if (num != 0) {
+				ptr = @new(num);
+			} else {
+				ptr = null;
+			}
+		}
+		return (dr*)ptr;
+	}
+
+	internal static unsafe void FreeJgBuffer(jg* b) {
+		ulong num = (ulong)(*(long*)b);
+		if (num != 0) {
+			acn(num);
+		}
+	}
+
+	internal static unsafe void DisposeJl(jl* b) {
+		bfp((jk*)b);
+	}
+
+	internal static void ThrowNestedLoadException(Exception innerException, Exception nestedException)
+	{
+		throw new ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+	}
+
+	internal static void ThrowModuleLoadException(string errorMessage)
+	{
+		throw new ModuleLoadException(errorMessage);
+	}
+
+	internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, Exception innerException)
+	{
+		throw new ModuleLoadException(errorMessage, innerException);
+	}
+
+	internal static void RegisterUninitializerHandler(EventHandler handler)
+	{
+		ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool __scrt_is_safe_for_managed_code()
+	{
+		uint reason = __scrt_native_dllmain_reason;
+		switch (reason)
+		{
+		case 0:
+		case 1:
+			return false;
+		}
+		return true;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe int KeepAliveCookie(void* cookie)
+	{
+		GC.KeepAlive(int.MaxValue);
+		return 0;
+	}
+
+	[SecuritySafeCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool ShouldRunNativeShutdown()
+	{
+		return (bgc() && !zw) || (bgd() && !aac && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsNativeStartupComplete()
+	{
+		return zu;
+	}
+
+	internal static void ResetExitHookFlag()
+	{
+		exitHookRegistered = 0;
+	}
+
+	internal static void ResetExitHandledFlag()
+	{
+		exitHandled = 0;
+	}
+
+	internal static void ResetNativeInitialized()
+	{
+		nativeInitialized = false;
+	}
+
+	internal static void ResetExitProgressA()
+	{
+		exitProgressA = Progress.NotStarted;
+	}
+
+	internal static void ResetStartupProgressA()
+	{
+		startupProgressA = Progress.NotStarted;
+	}
+
+	internal static void ResetExitProgressB()
+	{
+		exitProgressB = Progress.NotStarted;
+	}
+
+	internal static void ResetStartupProgressB()
+	{
+		startupProgressB = Progress.NotStarted;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe void OnDefaultAppDomainInitFailed(LanguageSupport* b)
+	{
+		SetNativeModuleError((NativeBlock8C*)b, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		bgg();
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void OnUnloadRegistrationFailed(LanguageSupport* b)
+	{
+		SetNativeModuleError((NativeBlock8C*)b, "The C++ module failed to load during registration for the unload events.\n");
+		RegisterUninitializerHandler(new EventHandler(OnProcessExit));
+	}
+
+	[SecurityCritical]
+	internal static void RunAppExitCallback()
+	{
+		_app_exit_callback();
+	}
+
+	[SecurityCritical]
+	internal static unsafe int RunExitCallbackCookie(void* cookie)
+	{
+		_exit_callback();
+		zw = false;
+		if (zz)
+		{
+			_cexit();
+			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
+			zz = false;
+		}
+		aac = false;
+		return 0;
+	}
+
+	[SecurityCritical]
+	[PrePrepareMethod]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal static void OnProcessExit(object A_0, EventArgs A_1)
+	{
+		if (exitHookRegistered != 0 && Interlocked.Exchange(ref exitHandled, 1) == 0)
+		{
+			bool flag = Interlocked.Decrement(ref zx) == 0;
+			RunAppExitCallback();
+			if (flag)
+			{
+				bgx();
+			}
+		}
+	}
+
+	[DebuggerStepThrough]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	[SecurityCritical]
+	internal static unsafe void HandleUnloadFailure(LanguageSupport* b, Exception innerException)
+	{
+		try
+		{
+			bool flag = Interlocked.Decrement(ref zx) == 0;
+			RunAppExitCallback();
+			if (flag)
+			{
+				bgx();
+			}
+		}
+		catch (Exception nestedException)
+		{
+			ThrowNestedLoadException(innerException, nestedException);
+		}
+		catch
+		{
+			ThrowNestedLoadException(innerException, null);
+		}
+	}
+
+	[SecurityCritical]
+	internal static unsafe LanguageSupport* CreateNativeModuleHandle(LanguageSupport* b)
+	{
+		AllocateNativeModuleError((NativeBlock8C*)b);
+		return b;
+	}
+
+	[SecurityCritical]
+	internal static unsafe void DisposeNativeModuleHandle(LanguageSupport* b)
+	{
+		FreeNativeModuleError((NativeBlock8C*)b);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal static unsafe void LoadNativeModule(LanguageSupport* b)
+	{
+		bool flag = false;
+		RuntimeHelpers.PrepareConstrainedRegions();
+		try
+		{
+			SetNativeModuleError((NativeBlock8C*)b, "The C++ module failed to load.\n");
+			RuntimeHelpers.PrepareConstrainedRegions();
+			try
+			{
+			}
+			finally
+			{
+				Interlocked.Increment(ref zx);
+				flag = true;
+			}
+			bgu(b);
+		}
+		catch (Exception innerException)
+		{
+			if (flag)
+			{
+				HandleUnloadFailure(b, innerException);
+			}
+			ThrowModuleLoadExceptionWithInner(GetNativeModuleError((NativeBlock8C*)b), innerException);
+		}
+		catch
+		{
+			if (flag)
+			{
+				HandleUnloadFailure(b, null);
+			}
+			ThrowModuleLoadExceptionWithInner(GetNativeModuleError((NativeBlock8C*)b), null);
+		}
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe string GetNativeModuleError(NativeBlock8C* b)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle target = (GCHandle)intPtr;
+		return (string)target.Target;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeBlock8C* SetNativeModuleError(NativeBlock8C* b, string t)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return b;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeNativeModuleError(NativeBlock8C* b)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)b);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)b = 0;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe NativeBlock8C* AllocateNativeModuleError(NativeBlock8C* b)
+	{
+		IntPtr intPtr = (nint)GCHandle.Alloc(null);
+		*(long*)b = (nint)(void*)intPtr;
+		return b;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ValueType GetManagedValue()
+	{
+		if (managedValueHandle != null)
+		{
+			IntPtr intPtr = new IntPtr(managedValueHandle);
+			return (ValueType)GCHandle.FromIntPtr(intPtr);
+		}
+		return null;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void SetManagedValue(object value)
+	{
+		managedValueHandle = null;
+		bhk(value);
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool HasManagedValue()
+	{
+		int result;
+		if (bhl() == null) {
+			result = 0;
+		} else {
+			result = 1;
+		}
+		return (byte)result != 0;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void IncrementInitRef()
+	{
+		if (!HasManagedValue())
+		{
+			SetManagedValue(new object());
+			initRefCount = 0;
+		}
+		initRefCount = initRefCount + 1;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void DecrementInitRef()
+	{
+		initRefCount = initRefCount + -1;
+		if (initRefCount == 0)
+		{
+			bhm();
+		}
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static void EnterManagedLock()
+	{
+		Monitor.Enter(bhl());
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void ExitManagedLock()
+	{
+		Monitor.Exit(bhl());
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool TryEnterManagedLock()
+	{
+		bool result = false;
+		if (HasManagedValue())
+		{
+			EnterManagedLock();
+			result = true;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool TryExitManagedLock()
+	{
+		bool result = false;
+		if (HasManagedValue())
+		{
+			ExitManagedLock();
+			result = true;
+		}
+		return result;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool EnsureManagedValue()
+	{
+		IncrementInitRef();
+		return HasManagedValue();
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static void ReleaseInitRef()
+	{
+		DecrementInitRef();
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe int _initatexit_m()
+	{
+		bool flag = true;
+		int result = 0;
+		if (EnsureManagedValue() == flag)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(256);
+			aao = (delegate*<void>*)EncodePointer((void*)intPtr);
+			aas = aao;
+			aap = 32uL;
+			result = 1;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe int _initatexit_app_domain()
+	{
+		bool flag = true;
+		if (EnsureManagedValue() == flag)
+		{
+			IntPtr intPtr = Marshal.AllocHGlobal(256);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer((void*)intPtr);
+			__onexitend_app_domain = __onexitbegin_app_domain;
+			__exit_list_size_app_domain = 32uL;
+		}
+		return 1;
+	}
+
+	[DebuggerStepThrough]
+	internal static ModuleHandle GetThisModuleHandle()
+	{
+		return typeof(ThisModule).Module.ModuleHandle;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+	{
+		IntPtr functionPointer = GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer();
+		return (delegate*<void*>)(void*)functionPointer;
+	}
+}
+}

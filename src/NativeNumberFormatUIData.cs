@@ -1,0 +1,18 @@
+using System.Runtime.InteropServices;
+
+namespace quarefen.excel
+{
+    [StructLayout(LayoutKind.Sequential, Size = 48)]
+    internal struct NumberFormatUIData
+    {
+        private long _firstWord;
+
+        public static unsafe void AssignFrom(NumberFormatUIData* target, NumberFormatUIData* source)
+        {
+            if (target != null)
+            {
+                Module1.cmh(target, source);
+            }
+        }
+    }
+}

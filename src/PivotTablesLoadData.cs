@@ -1,0 +1,26 @@
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using System.Collections.Generic;
+using quarefen.excel;
+using ExcelLibInterop;
+namespace ExcelLibInterop
+{public class PivotTablesLoadData
+{
+    public uint SuccessfullyLoaded;
+
+    public uint WithAutoformat;
+
+    public uint WithCustomStyle;
+
+    public uint WithConditionalFormats;
+
+    public System.Collections.Generic.List<string> ErrorCodes;
+
+	public PivotTablesLoadData()
+	{
+		SuccessfullyLoaded = 0;
+		WithAutoformat = 0;
+		WithCustomStyle = 0;
+		WithConditionalFormats = 0;
+	}
+}}
