@@ -5,6 +5,7 @@ using System.Security;
 using System.Runtime.ConstrainedExecution;
 using System.Collections.Generic;
 using quarefen.excel;
+using c;
 using ExcelLibInterop;
 namespace ExcelLibInterop
 {
@@ -109,7 +110,7 @@ namespace ExcelLibInterop
 	public class FilterUIData
 	{
 		private string columnName;
-		private quarefen.excel.FilterType type;
+		private FilterType type;
 		private int id;
 		private int filterIndex;
 		private MultiChoiceData multiChoiceData;
@@ -252,6 +253,17 @@ namespace ExcelLibInterop
 		{
 			string result = null;
 			return result;
+		}
+
+		unsafe internal void toUnmanaged(quarefen.excel.TableSelection.Selection* unmanaged)
+		{
+			unmanaged->Type = _selType;
+			unmanaged->FirstRow = _first.Row;
+			unmanaged->FirstCol = _first.Col;
+			unmanaged->LastRow = _last.Row;
+			unmanaged->LastCol = _last.Col;
+			unmanaged->ActiveRow = _activeCell.Row;
+			unmanaged->ActiveCol = _activeCell.Col;
 		}
 	}
 

@@ -23,4 +23,18 @@ namespace ExcelLibInterop
 		WithCustomStyle = 0;
 		WithConditionalFormats = 0;
 	}
+
+	unsafe internal void fromUnmanaged(quarefen.excel.PivotTablesLoadData* unmanaged)
+	{
+		SuccessfullyLoaded = unmanaged->SuccessfullyLoaded;
+		WithAutoformat = unmanaged->WithAutoformat;
+		WithCustomStyle = unmanaged->WithCustomStyle;
+		WithConditionalFormats = unmanaged->WithConditionalFormats;
+		ErrorCodes = new List<string>();
+		for (ulong i = 0; i < unmanaged->ErrorCodeCount; i++)
+		{
+			ErrorCodes.Add(new string(unmanaged->ErrorCodes[i]));
+		}
+		System.GC.KeepAlive(this);
+	}
 }}

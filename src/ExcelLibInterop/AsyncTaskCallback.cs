@@ -8,6 +8,6 @@ namespace ExcelLibInterop
         bool Start();
         void End([MarshalAs(UnmanagedType.U1)] bool result);
         void SetError(int error);
-        ProgressBar Progress();
+        AsyncProgressTracker Progress();
     }
 }

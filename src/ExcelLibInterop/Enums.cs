@@ -607,4 +607,16 @@ namespace ExcelLibInterop
         DataSource = 3,
         EmptyRecords = 4,
     }
+
+    public enum PredefinedDateFilterType : int
+    {
+    }
+
+    public enum SubtotalFunction : int
+    {
+    }
+
+    public enum SubtotalType : int
+    {
+    }
 }
