@@ -2,7 +2,6 @@
 // wrappers call, and the C++/CLI module support (the CRT's start-up and exit bookkeeping) in
 // managed form. Nothing here starts the module: the start-up methods are there for their callers.
 using System;
-using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Security;
@@ -230,6 +229,7 @@ internal static partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe TablePosition* InitTablePosition(TablePosition* p0);
 
+	// the engine's side of the wrappers: their native objects and the selected drawing's pixels
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
