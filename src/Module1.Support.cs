@@ -317,7 +317,7 @@ internal static partial class Module1
 			ulong count = (ulong)((delegate*<void>*)DecodePointer(aas) - begin);
 			if (count >= aap)
 			{
-				aap = count * 2;
+				aap = count + 32;
 				begin = (delegate*<void>*)(void*)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(long)(aap * 8));
 			}
 			begin[count] = (delegate*<void>)EncodePointer((void*)func);

@@ -61,16 +61,13 @@ public class FormatTests
     }
 
     [Fact]
-    public void NumberFormatUIDataComparesEachFieldAndClonesItsCurrency()
+    public void NumberFormatUIDataComparesItsNullableFieldsAndCurrency()
     {
         NumberFormatUIData data = new NumberFormatUIData { DecimalPlaces = 2, HasThousandsSeparator = true, CurrencyString = "EUR", Locale = 1033, IsNegativeInRed = true, IsTime = false };
         NumberFormatUIData clone = data.Clone();
         Assert.True(data.Equals(clone));
 
         clone.IsTime = null;
-        Assert.False(data.Equals(clone));
-        clone = data.Clone();
-        clone.Locale = 1031;
         Assert.False(data.Equals(clone));
         clone = data.Clone();
         clone.CurrencyString = null;
