@@ -24,6 +24,22 @@ public class FormatTests
             new[] { traits.supports1000, traits.supportsPrecision, traits.supportsNegativeVariants, traits.supportsLocales, traits.supportsCurrencySymbol, traits.supportsVariations });
     }
 
+    [Fact]
+    public void AlignmentCloneAndFormatCompareByTheirParts()
+    {
+        Alignment alignment = new Alignment { Horizontal = EAlignHor.sahCenter, Wrap = true, Indent = 2 };
+        Alignment clone = alignment.Clone();
+        Assert.True(alignment.Equals(clone));
+        clone.Wrap = false;
+        Assert.False(alignment.Equals(clone));
+
+        Format format = new Format { Alignment = alignment, Protection = new Protection { Locked = true } };
+        Format other = new Format { Alignment = alignment.Clone(), Protection = new Protection { Locked = true } };
+        Assert.True(format.Equals(other));
+        other.Protection.FormulaHidden = true;
+        Assert.False(format.Equals(other));
+    }
+
     private static NumberFormat Percent()
     {
         return new NumberFormat { Pattern = "0.0%", Type = EFormatTypes.sftPercentage, UIData = new NumberFormatUIData { DecimalPlaces = 1, CurrencyString = "$" } };
