@@ -6,7 +6,7 @@ namespace ExcelLibInterop
 	{
 		private bool _invalidFormula;
 
-		private bool InvalidFormula
+		public bool InvalidFormula
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get

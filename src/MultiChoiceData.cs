@@ -131,6 +131,7 @@ namespace ExcelLibInterop
 			comparisonData = new ComparisonData();
 			topTenData = new TopTenData();
 			textData = new TextData();
+			predefinedDateData = new PredefinedDateData();
 		}
 
 		public string ColumnName { get { return columnName; } set { columnName = value; } }

@@ -147,4 +147,10 @@ public class FormatTests
         Assert.True(clone.DelimitersAsOne);
         Assert.Null(new QuickTextToColumnsOptions().Clone().FixedSize);
     }
+
+    [Fact]
+    public void FilterUIDataStartsWithEveryFilterPart()
+    {
+        Assert.NotNull(new FilterUIData().PredefinedDateData);
+    }
 }

@@ -43,6 +43,7 @@ public unsafe class InteropTests
         ErrorInfo info = new ErrorInfo();
 
         info.fromUnmanaged((quarefen.excel.ErrorInfo*)&native);
+        Assert.Equal(invalidFormula == 1, info.InvalidFormula);
         info.toUnmanaged((quarefen.excel.ErrorInfo*)&roundTrip);
 
         Assert.Equal(invalidFormula, roundTrip);
