@@ -130,7 +130,7 @@ namespace ExcelLibInterop
                     break;
                 case 7:
                     formatTypeTraits.supportsVariations = true;
-                    formatTypeTraits.supportsLocales = false;
+                    formatTypeTraits.supportsLocales = true;
                     break;
                 case 8:
                     formatTypeTraits.supportsVariations = true;

@@ -13,7 +13,7 @@ public class FormatTests
     [InlineData(EFormatTypes.sftFraction, false, false, false, false, false, true)]
     [InlineData(EFormatTypes.sftScientific, false, true, false, false, false, false)]
     [InlineData(EFormatTypes.sftText, false, false, false, false, false, false)]
-    [InlineData(EFormatTypes.sftSpecial, false, false, false, false, false, true)]
+    [InlineData(EFormatTypes.sftSpecial, false, false, false, true, false, true)]
     [InlineData(EFormatTypes.sftCustom, false, false, false, false, false, true)]
     [InlineData(EFormatTypes.sftDateTime, false, false, false, true, false, true)]
     public void TypeTraitsFollowTheFormatType(EFormatTypes type, bool thousands, bool precision, bool negatives, bool locales, bool currency, bool variations)
