@@ -19,11 +19,11 @@ namespace ExcelLibInterop
 		{
 			if (disposing)
 			{
-				blv();
+				Destroy();
 			}
 			else
 			{
-				blw();
+				FinalizeNative();
 			}
 		}
 

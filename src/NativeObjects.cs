@@ -190,12 +190,12 @@ namespace ExcelLibInterop
 
 	public partial class JsonExecutor
 	{
-		private void blv()
+		private void Destroy()
 		{
-			blw();
+			FinalizeNative();
 		}
 
-		private unsafe void blw()
+		private unsafe void FinalizeNative()
 		{
 			if (_inst != null)
 			{
