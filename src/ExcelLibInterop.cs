@@ -30,8 +30,7 @@ namespace ExcelLibInterop
 
             if (this.Name != null)
             {
-                string nameClone = (string)this.Name.Clone();
-                clone.Name = nameClone;
+                clone.Name = (string)this.Name.Clone();
             }
 
             return clone;
@@ -216,33 +215,27 @@ namespace ExcelLibInterop
             Borders clone = new Borders();
             if (this.Left != null)
             {
-                Border leftClone = this.Left;
-                clone.Left = leftClone.Clone();
+                clone.Left = this.Left.Clone();
             }
             if (this.Right != null)
             {
-                Border rightClone = this.Right;
-                clone.Right = rightClone.Clone();
+                clone.Right = this.Right.Clone();
             }
             if (this.Top != null)
             {
-                Border topClone = this.Top;
-                clone.Top = topClone.Clone();
+                clone.Top = this.Top.Clone();
             }
             if (this.Bottom != null)
             {
-                Border bottomClone = this.Bottom;
-                clone.Bottom = bottomClone.Clone();
+                clone.Bottom = this.Bottom.Clone();
             }
             if (this.DiagonalLeft != null)
             {
-                Border diagonalLeftClone = this.DiagonalLeft;
-                clone.DiagonalLeft = diagonalLeftClone.Clone();
+                clone.DiagonalLeft = this.DiagonalLeft.Clone();
             }
             if (this.DiagonalRight != null)
             {
-                Border diagonalRightClone = this.DiagonalRight;
-                clone.DiagonalRight = diagonalRightClone.Clone();
+                clone.DiagonalRight = this.DiagonalRight.Clone();
             }
 
             return clone;
@@ -301,33 +294,27 @@ namespace ExcelLibInterop
             Format clone = new Format();
             if (this.Font != null)
             {
-                Font fontClone = this.Font;
-                clone.Font = fontClone.Clone();
+                clone.Font = this.Font.Clone();
             }
             if (this.Alignment != null)
             {
-                Alignment alignmentClone = this.Alignment;
-                clone.Alignment = alignmentClone.Clone();
+                clone.Alignment = this.Alignment.Clone();
             }
             if (this.Pattern != null)
             {
-                Pattern patternClone = this.Pattern;
-                clone.Pattern = patternClone.Clone();
+                clone.Pattern = this.Pattern.Clone();
             }
             if (this.Borders != null)
             {
-                Borders bordersClone = this.Borders;
-                clone.Borders = bordersClone.Clone();
+                clone.Borders = this.Borders.Clone();
             }
             if (this.Protection != null)
             {
-                Protection protectionClone = this.Protection;
-                clone.Protection = protectionClone.Clone();
+                clone.Protection = this.Protection.Clone();
             }
             if (this.NumberFormat != null)
             {
-                NumberFormat numberFormatClone = this.NumberFormat;
-                clone.NumberFormat = numberFormatClone.Clone();
+                clone.NumberFormat = this.NumberFormat.Clone();
             }
             
             return clone;
@@ -352,33 +339,27 @@ namespace ExcelLibInterop
             HeaderFooterUISection clone = new HeaderFooterUISection();
             if (this.Left != null)
             {
-                string leftClone = (string)this.Left.Clone();
-                clone.Left = leftClone;
+                clone.Left = (string)this.Left.Clone();
             }
             if (this.Center != null)
             {
-                string centerClone = (string)this.Center.Clone();
-                clone.Center = centerClone;
+                clone.Center = (string)this.Center.Clone();
             }
             if (this.Right != null)
             {
-                string rightClone = (string)this.Right.Clone();
-                clone.Right = rightClone;
+                clone.Right = (string)this.Right.Clone();
             }
             if (this.LeftFormat != null)
             {
-                Format leftFormatClone = this.LeftFormat;
-                clone.LeftFormat = leftFormatClone.Clone();
+                clone.LeftFormat = this.LeftFormat.Clone();
             }
             if (this.CenterFormat != null)
             {
-                Format centerFormatClone = this.CenterFormat;
-                clone.CenterFormat = centerFormatClone.Clone();
+                clone.CenterFormat = this.CenterFormat.Clone();
             }
             if (this.RightFormat != null)
             {
-                Format rightFormatClone = this.RightFormat;
-                clone.RightFormat = rightFormatClone.Clone();
+                clone.RightFormat = this.RightFormat.Clone();
             }
             return clone;
         }

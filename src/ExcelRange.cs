@@ -17,8 +17,7 @@ namespace ExcelLibInterop
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool Is()
         {
-            bool result;
-            result = m_pUnmanaged != null && *(long*)m_pUnmanaged != 0;
+            bool result = m_pUnmanaged != null && *(long*)m_pUnmanaged != 0;
             GC.KeepAlive(this);
             return result;
         }

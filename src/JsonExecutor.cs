@@ -30,8 +30,8 @@ namespace ExcelLibInterop
 		public void Dispose()
 		{
 			Dispose(true);
-			GC.SuppressFinalize((object)this);
-			GC.KeepAlive((object)this);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
 		}
 	}
 }

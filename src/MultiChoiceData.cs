@@ -252,8 +252,7 @@ namespace ExcelLibInterop
 
 		public override string ToString()
 		{
-			string result = null;
-			return result;
+			return null;
 		}
 
 		unsafe internal void toUnmanaged(quarefen.excel.TableSelection.Selection* unmanaged)
@@ -277,8 +276,7 @@ namespace ExcelLibInterop
 		{
 			get
 			{
-				CellAddress result;
-				result = Selections[Selections.Count - 1].First;
+				CellAddress result = Selections[Selections.Count - 1].First;
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -292,8 +290,7 @@ namespace ExcelLibInterop
 		{
 			get
 			{
-				CellAddress result;
-				result = Selections[Selections.Count - 1].Last;
+				CellAddress result = Selections[Selections.Count - 1].Last;
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -307,8 +304,7 @@ namespace ExcelLibInterop
 		{
 			get
 			{
-				CellAddress result;
-				result = Selections[Selections.Count - 1].Active;
+				CellAddress result = Selections[Selections.Count - 1].Active;
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -323,8 +319,7 @@ namespace ExcelLibInterop
 
 		public override string ToString()
 		{
-			string result;
-			result = new ExcelRange(this).ToString();
+			string result = new ExcelRange(this).ToString();
 			GC.KeepAlive(this);
 			return result;
 		}

@@ -51,15 +51,13 @@ namespace ExcelLibInterop
         public NumberFormat Clone()
         {
             NumberFormat numberFormat = (NumberFormat)MemberwiseClone();
-            NumberFormatUIData numberFormatUIData = numberFormat._uiData;
-            if (numberFormatUIData != null)
+            if (_uiData != null)
             {
-                numberFormat._uiData = numberFormatUIData.Clone();
+                numberFormat._uiData = _uiData.Clone();
             }
-            string text = numberFormat._pattern;
-            if (text != null)
+            if (_pattern != null)
             {
-                numberFormat._pattern = (string)text.Clone();
+                numberFormat._pattern = (string)_pattern.Clone();
             }
             return numberFormat;
         }
@@ -67,7 +65,7 @@ namespace ExcelLibInterop
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool Equals(object obj)
         {
-            if ((object)this == obj)
+            if (this == obj)
             {
                 return true;
             }
@@ -76,16 +74,12 @@ namespace ExcelLibInterop
             {
                 return false;
             }
-            NumberFormatUIData numberFormatUIData = numberFormat._uiData;
-            NumberFormatUIData numberFormatUIData2 = _uiData;
-            if ((object)numberFormatUIData2 != numberFormatUIData
-                && (numberFormatUIData2 == null || numberFormatUIData == null || !numberFormatUIData2.Equals(numberFormatUIData)))
+            if (_uiData != numberFormat._uiData
+                && (_uiData == null || numberFormat._uiData == null || !_uiData.Equals(numberFormat._uiData)))
             {
                 return false;
             }
-            string text = numberFormat._pattern;
-            string text2 = _pattern;
-            if (text2 != text && (text2 == null || text == null || !text2.Equals(text)))
+            if (_pattern != numberFormat._pattern && (_pattern == null || numberFormat._pattern == null || !_pattern.Equals(numberFormat._pattern)))
             {
                 return false;
             }
@@ -151,8 +145,8 @@ namespace ExcelLibInterop
         public void Dispose()
         {
             Dispose(true);
-            GC.SuppressFinalize((object)this);
-            GC.KeepAlive((object)this);
+            GC.SuppressFinalize(this);
+            GC.KeepAlive(this);
         }
     }
 }

@@ -92,10 +92,9 @@ namespace ExcelLibInterop
         public NumberFormatUIData Clone()
         {
             NumberFormatUIData numberFormatUIData = (NumberFormatUIData)MemberwiseClone();
-            string text = numberFormatUIData._currencyString;
-            if (text != null)
+            if (_currencyString != null)
             {
-                numberFormatUIData._currencyString = (string)text.Clone();
+                numberFormatUIData._currencyString = (string)_currencyString.Clone();
             }
             return numberFormatUIData;
         }
@@ -103,7 +102,7 @@ namespace ExcelLibInterop
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool Equals(object obj)
         {
-            if ((object)this == obj)
+            if (this == obj)
             {
                 return true;
             }
@@ -120,9 +119,8 @@ namespace ExcelLibInterop
             {
                 return false;
             }
-            string text2 = numberFormatUIData._currencyString;
-            string text = _currencyString;
-            return text == text2 || (text != null && text2 != null && text.Equals(text2));
+            return _currencyString == numberFormatUIData._currencyString
+                || (_currencyString != null && numberFormatUIData._currencyString != null && _currencyString.Equals(numberFormatUIData._currencyString));
         }
     }
 }

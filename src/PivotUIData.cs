@@ -42,12 +42,11 @@ namespace ExcelLibInterop
         {
             if (obj != null)
             {
-                Type type = obj.GetType();
-                if (!(GetType() != type))
+                if (GetType() == obj.GetType())
                 {
                     bool flag = _show == ((PivotSubtotalsUIData)obj)._show && _onTop == ((PivotSubtotalsUIData)obj)._onTop;
-                    GC.KeepAlive((object)this);
-                    return (byte)(flag ? 1 : 0) != 0;
+                    GC.KeepAlive(this);
+                    return flag;
                 }
             }
             return false;
@@ -98,12 +97,11 @@ namespace ExcelLibInterop
         {
             if (obj != null)
             {
-                Type type = obj.GetType();
-                if (!(GetType() != type))
+                if (GetType() == obj.GetType())
                 {
                     bool flag = _onCols == ((PivotGrandTotalsUIData)obj)._onCols && _onRows == ((PivotGrandTotalsUIData)obj)._onRows;
-                    GC.KeepAlive((object)this);
-                    return (byte)(flag ? 1 : 0) != 0;
+                    GC.KeepAlive(this);
+                    return flag;
                 }
             }
             return false;
@@ -231,8 +229,7 @@ namespace ExcelLibInterop
         {
             if (obj != null)
             {
-                Type type = obj.GetType();
-                if (!(GetType() != type))
+                if (GetType() == obj.GetType())
                 {
                     PivotStyleUIData pivotStyleUIData = (PivotStyleUIData)obj;
                     bool flag = false;

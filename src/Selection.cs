@@ -14,8 +14,7 @@ namespace ExcelLibInterop
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool Is()
         {
-            bool result;
-            result = m_pUnmanagedImpl != null && *(long*)m_pUnmanagedImpl != 0;
+            bool result = m_pUnmanagedImpl != null && *(long*)m_pUnmanagedImpl != 0;
             GC.KeepAlive(this);
             return result;
         }

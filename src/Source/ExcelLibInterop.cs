@@ -1112,8 +1112,7 @@ namespace ExcelLibInterop
     {
         public unsafe static BitmapSource SelectedDrawingImage([In] int dpiX, [In] int dpiY)
         {
-            BitmapSource result = ExcelLib.SelectedDrawingImage(dpiX, dpiY, false);
-            return result;
+            return ExcelLib.SelectedDrawingImage(dpiX, dpiY, false);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
