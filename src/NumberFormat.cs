@@ -95,41 +95,41 @@ namespace ExcelLibInterop
             formatTypeTraits.supportsNegativeVariants = false;
             formatTypeTraits.supportsPrecision = false;
             formatTypeTraits.supports1000 = false;
-            switch ((int)type - 1)
+            switch (type)
             {
-                case 0:
+                case EFormatTypes.sftNumber:
                     formatTypeTraits.supports1000 = true;
                     formatTypeTraits.supportsPrecision = true;
                     formatTypeTraits.supportsNegativeVariants = true;
                     break;
-                case 1:
+                case EFormatTypes.sftCurrency:
                     formatTypeTraits.supportsCurrencySymbol = true;
                     formatTypeTraits.supportsPrecision = true;
                     formatTypeTraits.supportsNegativeVariants = true;
                     break;
-                case 2:
+                case EFormatTypes.sftAccounting:
                     formatTypeTraits.supportsCurrencySymbol = true;
                     formatTypeTraits.supportsPrecision = true;
                     break;
-                case 3:
+                case EFormatTypes.sftPercentage:
                     formatTypeTraits.supportsPrecision = true;
                     break;
-                case 4:
+                case EFormatTypes.sftFraction:
                     formatTypeTraits.supportsVariations = true;
                     break;
-                case 5:
+                case EFormatTypes.sftScientific:
                     formatTypeTraits.supportsPrecision = true;
                     break;
-                case 6:
+                case EFormatTypes.sftText:
                     break;
-                case 7:
+                case EFormatTypes.sftSpecial:
                     formatTypeTraits.supportsVariations = true;
                     formatTypeTraits.supportsLocales = true;
                     break;
-                case 8:
+                case EFormatTypes.sftCustom:
                     formatTypeTraits.supportsVariations = true;
                     break;
-                case 9:
+                case EFormatTypes.sftDateTime:
                     formatTypeTraits.supportsVariations = true;
                     formatTypeTraits.supportsLocales = true;
                     break;
