@@ -8,25 +8,25 @@ using System.Windows.Media.Imaging;
 
 namespace ExcelLibInterop
 {
-    public abstract class AsyncProgressTracker : object
+    public abstract class AsyncProgressTracker
     {
         [return: MarshalAs(UnmanagedType.U1)]
-        public abstract unsafe bool Start(AsyncOperationType operation);
-        public abstract unsafe void Track();
-        public abstract unsafe void Track(double value);
-        public abstract unsafe void Track(uint value);
+        public abstract bool Start(AsyncOperationType operation);
+        public abstract void Track();
+        public abstract void Track(double value);
+        public abstract void Track(uint value);
         [return: MarshalAs(UnmanagedType.U1)]
-        public abstract unsafe bool Increase(uint value);
+        public abstract bool Increase(uint value);
         [return: MarshalAs(UnmanagedType.U1)]
-        public abstract unsafe bool Detail(string value);
+        public abstract bool Detail(string value);
         [return: MarshalAs(UnmanagedType.U1)]
-        public abstract unsafe bool Finish([MarshalAs(UnmanagedType.U1)] bool succeeded);
+        public abstract bool Finish([MarshalAs(UnmanagedType.U1)] bool succeeded);
     }
 }
 
 namespace ExcelLibInterop
 {
-    public class SelectionPosAndVisibility : object
+    public class SelectionPosAndVisibility
     {
         public Rect Rect
         {
@@ -110,7 +110,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class QuickTextToColumnsOptions : object
+    public class QuickTextToColumnsOptions
     {
         public string Delimiters
         {
@@ -189,7 +189,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class SubtotalUIData : object
+    public class SubtotalUIData
     {
         public SubtotalFunction Function
         {
@@ -329,7 +329,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class SortCriteria : object
+    public class SortCriteria
     {
         public int Index
         {
@@ -375,7 +375,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class SortStoreOptionsNET : object
+    public class SortStoreOptionsNET
     {
         public bool CaseSensitive
         {
@@ -457,7 +457,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class SheetInfoNet : object
+    public class SheetInfoNet
     {
         public string Name
         {
@@ -509,7 +509,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class MultiChoiceNodeNet : object
+    public class MultiChoiceNodeNet
     {
         public List<int> Values
         {
@@ -571,7 +571,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class TextImportOptions : object
+    public class TextImportOptions
     {
         public string Eol
         {
@@ -891,7 +891,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class TextExportOptions : object
+    public class TextExportOptions
     {
         public string Encoding
         {
@@ -995,7 +995,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class ImageInfo : object
+    public class ImageInfo
     {
         public string ImagePath
         {
@@ -1029,7 +1029,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public class OriginalImageInfo : object
+    public class OriginalImageInfo
     {
         public int Width
         {
@@ -1091,7 +1091,7 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public abstract class ICrashlytics : object
+    public abstract class ICrashlytics
     {
         public abstract void sendEvent([In] string message, [In] Dictionary<string, object> data);
     }
@@ -1099,34 +1099,34 @@ namespace ExcelLibInterop
 
 namespace ExcelLibInterop
 {
-    public abstract class IClipboardClientConverter : object
+    public abstract class IClipboardClientConverter
     {
         [return: MarshalAs(UnmanagedType.U1)]
-        public abstract unsafe bool convertToRtf([In] string fileName);
+        public abstract bool convertToRtf([In] string fileName);
     }
 }
 
 namespace ExcelLibInterop
 {
-    public partial class ExcelLib : object
+    public partial class ExcelLib
     {
-        public unsafe static BitmapSource SelectedDrawingImage([In] int dpiX, [In] int dpiY)
+        public static BitmapSource SelectedDrawingImage([In] int dpiX, [In] int dpiY)
         {
             return ExcelLib.SelectedDrawingImage(dpiX, dpiY, false);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public static unsafe bool GetName([In] CellAddress cellAddress, [Out] NameData data)
+        public static bool GetName([In] CellAddress cellAddress, [Out] NameData data)
         {
             return false;
         }
 
-        public unsafe static int GetCFruleIndex([In] ulong wrongFormulaId)
+        public static int GetCFruleIndex([In] ulong wrongFormulaId)
         {
             return (int)(wrongFormulaId >> 32) & 2097151;
         }
 
-        protected unsafe static BaseView CurrentView;
+        protected static BaseView CurrentView;
 
         protected unsafe static IViewerUnmanagedRedeirector* oldviewer;
     }
@@ -1145,7 +1145,7 @@ namespace ExcelLibInterop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
@@ -1197,7 +1197,7 @@ namespace ExcelLibInterop
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual unsafe void Dispose([In, MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose([In, MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing)
             {
