@@ -601,7 +601,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeSlotD* AssignGcHandle(NativeSlotD* b, NativeSlotD* r) {
+	internal static unsafe AsyncTaskCallbackSlot* AssignAsyncTaskCallbackHandle(AsyncTaskCallbackSlot* b, AsyncTaskCallbackSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -610,7 +610,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreePasswordProviderHandle(NativeSlotA* b) {
+	internal static unsafe void FreePasswordProviderHandle(PasswordProviderSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -618,7 +618,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeSlotA* AssignPasswordProviderHandle(NativeSlotA* b, NativeSlotA* r) {
+	internal static unsafe PasswordProviderSlot* AssignPasswordProviderHandle(PasswordProviderSlot* b, PasswordProviderSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -634,7 +634,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeBlock8B* AssignProgressBarHandle(NativeBlock8B* b, NativeBlock8B* r) {
+	internal static unsafe ProgressBarSlot* AssignProgressBarHandle(ProgressBarSlot* b, ProgressBarSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -912,7 +912,7 @@ internal static partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.ITableViewListener GetTableViewListener(NativeBlock8A* b) {
+	internal static unsafe ExcelLibInterop.ITableViewListener GetTableViewListener(TableViewListenerSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.ITableViewListener)target.Target;
@@ -920,7 +920,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe NativeBlock8A* SetTableViewListener(NativeBlock8A* b, ExcelLibInterop.ITableViewListener t) {
+	internal static unsafe TableViewListenerSlot* SetTableViewListener(TableViewListenerSlot* b, ExcelLibInterop.ITableViewListener t) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
@@ -929,7 +929,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void ReleaseTableViewListener(NativeBlock8A* b) {
+	internal static unsafe void ReleaseTableViewListener(TableViewListenerSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -938,14 +938,14 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeBlock8A* AllocateTableViewListenerHandle(NativeBlock8A* b) {
+	internal static unsafe TableViewListenerSlot* AllocateTableViewListenerHandle(TableViewListenerSlot* b) {
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;
 		return b;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.IClipboardClientConverter GetClipboardConverter(NativeSlotB* b) {
+	internal static unsafe ExcelLibInterop.IClipboardClientConverter GetClipboardConverter(ClipboardConverterSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.IClipboardClientConverter)target.Target;
@@ -953,7 +953,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeSlotB* SetClipboardConverter(NativeSlotB* b, ExcelLibInterop.IClipboardClientConverter t) {
+	internal static unsafe ClipboardConverterSlot* SetClipboardConverter(ClipboardConverterSlot* b, ExcelLibInterop.IClipboardClientConverter t) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
@@ -962,7 +962,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void ReleaseClipboardConverter(NativeSlotB* b) {
+	internal static unsafe void ReleaseClipboardConverter(ClipboardConverterSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -971,14 +971,14 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe NativeSlotB* AllocateClipboardConverterHandle(NativeSlotB* b) {
+	internal static unsafe ClipboardConverterSlot* AllocateClipboardConverterHandle(ClipboardConverterSlot* b) {
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;
 		return b;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.ICrashlytics GetCrashlytics(NativeSlotC* b) {
+	internal static unsafe ExcelLibInterop.ICrashlytics GetCrashlytics(CrashlyticsSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.ICrashlytics)target.Target;
@@ -986,7 +986,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe NativeSlotC* SetCrashlytics(NativeSlotC* b, ExcelLibInterop.ICrashlytics t) {
+	internal static unsafe CrashlyticsSlot* SetCrashlytics(CrashlyticsSlot* b, ExcelLibInterop.ICrashlytics t) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
@@ -995,7 +995,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void ReleaseCrashlytics(NativeSlotC* b) {
+	internal static unsafe void ReleaseCrashlytics(CrashlyticsSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -1004,14 +1004,14 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe NativeSlotC* AllocateCrashlyticsHandle(NativeSlotC* b) {
+	internal static unsafe CrashlyticsSlot* AllocateCrashlyticsHandle(CrashlyticsSlot* b) {
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;
 		return b;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.AsyncTaskCallback GetAsyncTaskCallback(NativeSlotD* b) {
+	internal static unsafe ExcelLibInterop.AsyncTaskCallback GetAsyncTaskCallback(AsyncTaskCallbackSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.AsyncTaskCallback)target.Target;
@@ -1019,7 +1019,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe NativeSlotD* SetAsyncTaskCallback(NativeSlotD* b, ExcelLibInterop.AsyncTaskCallback t) {
+	internal static unsafe AsyncTaskCallbackSlot* SetAsyncTaskCallback(AsyncTaskCallbackSlot* b, ExcelLibInterop.AsyncTaskCallback t) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
@@ -1028,7 +1028,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void ReleaseAsyncTaskCallback(NativeSlotD* b) {
+	internal static unsafe void ReleaseAsyncTaskCallback(AsyncTaskCallbackSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -1036,7 +1036,7 @@ internal static partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.AsyncProgressTracker GetProgressBar(NativeBlock8B* b) {
+	internal static unsafe ExcelLibInterop.AsyncProgressTracker GetProgressBar(ProgressBarSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.AsyncProgressTracker)target.Target;
@@ -1044,7 +1044,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeBlock8B* SetProgressBar(NativeBlock8B* b, ExcelLibInterop.AsyncProgressTracker t) {
+	internal static unsafe ProgressBarSlot* SetProgressBar(ProgressBarSlot* b, ExcelLibInterop.AsyncProgressTracker t) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
@@ -1053,7 +1053,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void ReleaseProgressBar(NativeBlock8B* b) {
+	internal static unsafe void ReleaseProgressBar(ProgressBarSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -1061,14 +1061,14 @@ internal static partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.LogWriter GetLogWriter(NativeSlotE* b) {
+	internal static unsafe ExcelLibInterop.LogWriter GetLogWriter(LogWriterSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.LogWriter)target.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.LogWriter GetLogWriterCopy(NativeSlotE* b) {
+	internal static unsafe ExcelLibInterop.LogWriter GetLogWriterCopy(LogWriterSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.LogWriter)target.Target;
@@ -1076,7 +1076,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void ReleaseLogWriter(NativeSlotE* b) {
+	internal static unsafe void ReleaseLogWriter(LogWriterSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -1084,7 +1084,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeSlotE* AssignLogWriterHandle(NativeSlotE* b, NativeSlotE* r) {
+	internal static unsafe LogWriterSlot* AssignLogWriterHandle(LogWriterSlot* b, LogWriterSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -1093,7 +1093,7 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeSlotE* AllocateLogWriterHandle(NativeSlotE* b) {
+	internal static unsafe LogWriterSlot* AllocateLogWriterHandle(LogWriterSlot* b) {
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;
 		return b;
@@ -1104,14 +1104,14 @@ internal static partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.EventsSubscriber GetEventsSubscriber(NativeSlotF* b) {
+	internal static unsafe ExcelLibInterop.EventsSubscriber GetEventsSubscriber(EventsSubscriberSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.EventsSubscriber)target.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.EventsSubscriber GetEventsSubscriberCopy(NativeSlotF* b) {
+	internal static unsafe ExcelLibInterop.EventsSubscriber GetEventsSubscriberCopy(EventsSubscriberSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.EventsSubscriber)target.Target;
@@ -1119,7 +1119,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void ReleaseEventsSubscriber(NativeSlotF* b) {
+	internal static unsafe void ReleaseEventsSubscriber(EventsSubscriberSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -1127,7 +1127,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeSlotF* AssignEventsSubscriberHandle(NativeSlotF* b, NativeSlotF* r) {
+	internal static unsafe EventsSubscriberSlot* AssignEventsSubscriberHandle(EventsSubscriberSlot* b, EventsSubscriberSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -1136,14 +1136,14 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe NativeSlotF* AllocateEventsSubscriberHandle(NativeSlotF* b) {
+	internal static unsafe EventsSubscriberSlot* AllocateEventsSubscriberHandle(EventsSubscriberSlot* b) {
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;
 		return b;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.ResourceProviderBase GetResourceProvider(NativeSlotG* b) {
+	internal static unsafe ExcelLibInterop.ResourceProviderBase GetResourceProvider(ResourceProviderSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.ResourceProviderBase)target.Target;
@@ -1151,7 +1151,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe NativeSlotG* SetResourceProvider(NativeSlotG* b, ExcelLibInterop.ResourceProviderBase t) {
+	internal static unsafe ResourceProviderSlot* SetResourceProvider(ResourceProviderSlot* b, ExcelLibInterop.ResourceProviderBase t) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
@@ -1160,7 +1160,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void ReleaseResourceProvider(NativeSlotG* b) {
+	internal static unsafe void ReleaseResourceProvider(ResourceProviderSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -1169,14 +1169,14 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe NativeSlotG* AllocateResourceProviderHandle(NativeSlotG* b) {
+	internal static unsafe ResourceProviderSlot* AllocateResourceProviderHandle(ResourceProviderSlot* b) {
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;
 		return b;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.Viewer GetViewer(NativeSlotH* b) {
+	internal static unsafe ExcelLibInterop.Viewer GetViewer(ViewerSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.Viewer)target.Target;
@@ -1184,7 +1184,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeSlotH* SetViewer(NativeSlotH* b, ExcelLibInterop.Viewer t) {
+	internal static unsafe ViewerSlot* SetViewer(ViewerSlot* b, ExcelLibInterop.Viewer t) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
@@ -1193,7 +1193,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void ReleaseViewer(NativeSlotH* b) {
+	internal static unsafe void ReleaseViewer(ViewerSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Free();
@@ -1201,7 +1201,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeSlotH* AssignViewerHandle(NativeSlotH* b, NativeSlotH* r) {
+	internal static unsafe ViewerSlot* AssignViewerHandle(ViewerSlot* b, ViewerSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -1210,7 +1210,7 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeSlotH* AllocateViewerHandle(NativeSlotH* b) {
+	internal static unsafe ViewerSlot* AllocateViewerHandle(ViewerSlot* b) {
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;
 		return b;
@@ -1221,7 +1221,7 @@ internal static partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.PasswordProviderBase GetPasswordProvider(NativeSlotA* b) {
+	internal static unsafe ExcelLibInterop.PasswordProviderBase GetPasswordProvider(PasswordProviderSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.PasswordProviderBase)target.Target;
@@ -1229,7 +1229,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe NativeSlotA* SetPasswordProvider(NativeSlotA* b, ExcelLibInterop.PasswordProviderBase t) {
+	internal static unsafe PasswordProviderSlot* SetPasswordProvider(PasswordProviderSlot* b, ExcelLibInterop.PasswordProviderBase t) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = t;
@@ -1238,42 +1238,42 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeSlotA* AllocatePasswordProviderHandle(NativeSlotA* b) {
+	internal static unsafe PasswordProviderSlot* AllocatePasswordProviderHandle(PasswordProviderSlot* b) {
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;
 		return b;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.IClipboardClientConverter GetClipboardConverterCopy(NativeSlotB* b) {
+	internal static unsafe ExcelLibInterop.IClipboardClientConverter GetClipboardConverterCopy(ClipboardConverterSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.IClipboardClientConverter)target.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.ICrashlytics GetCrashlyticsCopy(NativeSlotC* b) {
+	internal static unsafe ExcelLibInterop.ICrashlytics GetCrashlyticsCopy(CrashlyticsSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.ICrashlytics)target.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.ResourceProviderBase GetResourceProviderCopy(NativeSlotG* b) {
+	internal static unsafe ExcelLibInterop.ResourceProviderBase GetResourceProviderCopy(ResourceProviderSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.ResourceProviderBase)target.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.Viewer GetViewerCopy(NativeSlotH* b) {
+	internal static unsafe ExcelLibInterop.Viewer GetViewerCopy(ViewerSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.Viewer)target.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ExcelLibInterop.PasswordProviderBase GetPasswordProviderCopy(NativeSlotA* b) {
+	internal static unsafe ExcelLibInterop.PasswordProviderBase GetPasswordProviderCopy(PasswordProviderSlot* b) {
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
 		return (ExcelLibInterop.PasswordProviderBase)target.Target;
@@ -1398,7 +1398,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeSlotB* AssignClipboardConverterHandle(NativeSlotB* b, NativeSlotB* r) {
+	internal static unsafe ClipboardConverterSlot* AssignClipboardConverterHandle(ClipboardConverterSlot* b, ClipboardConverterSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -1406,7 +1406,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeSlotC* AssignCrashlyticsHandle(NativeSlotC* b, NativeSlotC* r) {
+	internal static unsafe CrashlyticsSlot* AssignCrashlyticsHandle(CrashlyticsSlot* b, CrashlyticsSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -1414,7 +1414,7 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeSlotG* AssignResourceProviderHandle(NativeSlotG* b, NativeSlotG* r) {
+	internal static unsafe ResourceProviderSlot* AssignResourceProviderHandle(ResourceProviderSlot* b, ResourceProviderSlot* r) {
 		IntPtr intPtr = new IntPtr(*(long*)r);
 		GCHandle target = (GCHandle)intPtr;
 		*(long*)b = (nint)GCHandle.Alloc(target.Target);
@@ -1541,7 +1541,7 @@ internal static partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe void OnDefaultAppDomainInitFailed(LanguageSupport* b)
 	{
-		SetNativeModuleError((NativeBlock8C*)b, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetNativeModuleError((ModuleErrorSlot*)b, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		bgg();
 	}
 
@@ -1549,7 +1549,7 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe void OnUnloadRegistrationFailed(LanguageSupport* b)
 	{
-		SetNativeModuleError((NativeBlock8C*)b, "The C++ module failed to load during registration for the unload events.\n");
+		SetNativeModuleError((ModuleErrorSlot*)b, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUninitializerHandler(new EventHandler(OnProcessExit));
 	}
 
@@ -1617,14 +1617,14 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe LanguageSupport* CreateNativeModuleHandle(LanguageSupport* b)
 	{
-		AllocateNativeModuleError((NativeBlock8C*)b);
+		AllocateNativeModuleError((ModuleErrorSlot*)b);
 		return b;
 	}
 
 	[SecurityCritical]
 	internal static unsafe void DisposeNativeModuleHandle(LanguageSupport* b)
 	{
-		FreeNativeModuleError((NativeBlock8C*)b);
+		FreeNativeModuleError((ModuleErrorSlot*)b);
 	}
 
 	[SecurityCritical]
@@ -1636,7 +1636,7 @@ internal static partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetNativeModuleError((NativeBlock8C*)b, "The C++ module failed to load.\n");
+			SetNativeModuleError((ModuleErrorSlot*)b, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -1654,7 +1654,7 @@ internal static partial class Module1
 			{
 				HandleUnloadFailure(b, innerException);
 			}
-			ThrowModuleLoadExceptionWithInner(GetNativeModuleError((NativeBlock8C*)b), innerException);
+			ThrowModuleLoadExceptionWithInner(GetNativeModuleError((ModuleErrorSlot*)b), innerException);
 		}
 		catch
 		{
@@ -1662,12 +1662,12 @@ internal static partial class Module1
 			{
 				HandleUnloadFailure(b, null);
 			}
-			ThrowModuleLoadExceptionWithInner(GetNativeModuleError((NativeBlock8C*)b), null);
+			ThrowModuleLoadExceptionWithInner(GetNativeModuleError((ModuleErrorSlot*)b), null);
 		}
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe string GetNativeModuleError(NativeBlock8C* b)
+	internal static unsafe string GetNativeModuleError(ModuleErrorSlot* b)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle target = (GCHandle)intPtr;
@@ -1676,7 +1676,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeBlock8C* SetNativeModuleError(NativeBlock8C* b, string t)
+	internal static unsafe ModuleErrorSlot* SetNativeModuleError(ModuleErrorSlot* b, string t)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1686,7 +1686,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeNativeModuleError(NativeBlock8C* b)
+	internal static unsafe void FreeNativeModuleError(ModuleErrorSlot* b)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)b);
 		GCHandle gCHandle = (GCHandle)intPtr;
@@ -1696,7 +1696,7 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe NativeBlock8C* AllocateNativeModuleError(NativeBlock8C* b)
+	internal static unsafe ModuleErrorSlot* AllocateNativeModuleError(ModuleErrorSlot* b)
 	{
 		IntPtr intPtr = (nint)GCHandle.Alloc(null);
 		*(long*)b = (nint)(void*)intPtr;

@@ -5,17 +5,17 @@ using System.Runtime.InteropServices;
 // 8-byte word) and fields only where managed code reads or writes them.
 namespace NativeLayouts
 {
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlotA { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlotB { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlotC { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlotD { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlotE { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlotF { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlotG { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlotH { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock8A { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock8B { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeBlock8C { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct PasswordProviderSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ClipboardConverterSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CrashlyticsSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct AsyncTaskCallbackSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct LogWriterSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct EventsSubscriberSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ResourceProviderSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ViewerSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct TableViewListenerSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ProgressBarSlot { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ModuleErrorSlot { }
     internal struct NativeBlock01 { }
     internal struct NativeBlock02 { }
     internal struct NativeBlock03 { }

@@ -60,7 +60,7 @@ public unsafe class InteropTests
     [Fact]
     public void ResourceProviderSlotKeepsTheViewersObject()
     {
-        NativeSlotG slot;
+        ResourceProviderSlot slot;
         Resources resources = new Resources();
 
         Module1.AllocateResourceProviderHandle(&slot);
