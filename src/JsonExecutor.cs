@@ -7,9 +7,9 @@ namespace ExcelLibInterop
 {
 	public partial class JsonExecutor : IDisposable
 	{
-		private unsafe NativeHandle* _inst;
+		private unsafe UnmanagedJsonExecutor* _inst;
 
-		unsafe internal JsonExecutor(NativeHandle* inst)
+		unsafe internal JsonExecutor(UnmanagedJsonExecutor* inst)
 		{
 			_inst = inst;
 		}

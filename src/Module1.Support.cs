@@ -268,7 +268,7 @@ internal static partial class Module1
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void ReleaseFormulaChecker(eh* p0);
+	internal static extern unsafe void ReleaseFormulaChecker(UnmanagedFormulaChecker* p0);
 
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -278,7 +278,7 @@ internal static partial class Module1
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void ReleaseJsonExecutor(NativeHandle* p0);
+	internal static extern unsafe void ReleaseJsonExecutor(UnmanagedJsonExecutor* p0);
 
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]

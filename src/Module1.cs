@@ -418,16 +418,16 @@ internal static partial class Module1
 		return b;
 	}
 
-	internal static unsafe void DestroyPivotGroupByRange(PivotGroupByPart* _First, PivotGroupByPart* _Last, cu* _Al) {
+	internal static unsafe void DestroyPivotGroupByRange(PivotGroupByPart* _First, PivotGroupByPart* _Last, PivotGroupByPartAllocator* _Al) {
 	}
 
-	internal static unsafe void DestroyUlongRange(ulong* _First, ulong* _Last, cz* _Al) {
+	internal static unsafe void DestroyUlongRange(ulong* _First, ulong* _Last, UlongAllocator* _Al) {
 	}
 
-	internal static unsafe void DestroyIntRange(int* _First, int* _Last, db* _Al) {
+	internal static unsafe void DestroyIntRange(int* _First, int* _Last, IntAllocator* _Al) {
 	}
 
-	internal static unsafe PivotGroupByPart* AllocatePivotGroupByParts(cu* b, ulong _Count) {
+	internal static unsafe PivotGroupByPart* AllocatePivotGroupByParts(PivotGroupByPartAllocator* b, ulong _Count) {
 		if (_Count > 4611686018427387903uL) {
 			abb();
 		}
@@ -445,7 +445,7 @@ internal static partial class Module1
 		return (PivotGroupByPart*)ptr;
 	}
 
-	internal static unsafe PivotPageFilterItem* AllocatePivotPageFilterItems(cv* b, ulong _Count) {
+	internal static unsafe PivotPageFilterItem* AllocatePivotPageFilterItems(PivotPageFilterItemAllocator* b, ulong _Count) {
 		if (_Count > 461168601842738790uL) {
 			abb();
 		}
@@ -463,7 +463,7 @@ internal static partial class Module1
 		return (PivotPageFilterItem*)ptr;
 	}
 
-	internal static unsafe PivotDataFieldUIData* AllocatePivotDataFieldUIData(cw* b, ulong _Count) {
+	internal static unsafe PivotDataFieldUIData* AllocatePivotDataFieldUIData(PivotDataFieldUIDataAllocator* b, ulong _Count) {
 		if (_Count > 177372539170284150uL) {
 			abb();
 		}
@@ -481,7 +481,7 @@ internal static partial class Module1
 		return (PivotDataFieldUIData*)ptr;
 	}
 
-	internal static unsafe ulong* AllocateUlongs(cz* b, ulong _Count) {
+	internal static unsafe ulong* AllocateUlongs(UlongAllocator* b, ulong _Count) {
 		if (_Count > 2305843009213693951uL) {
 			abb();
 		}
@@ -499,7 +499,7 @@ internal static partial class Module1
 		return (ulong*)ptr;
 	}
 
-	internal static unsafe PivotFieldUIData* AllocatePivotFieldUIData(da* b, ulong _Count) {
+	internal static unsafe PivotFieldUIData* AllocatePivotFieldUIData(PivotFieldUIDataAllocator* b, ulong _Count) {
 		if (_Count > 209622091746699450uL) {
 			abb();
 		}
@@ -517,7 +517,7 @@ internal static partial class Module1
 		return (PivotFieldUIData*)ptr;
 	}
 
-	internal static unsafe int* AllocateInts(db* b, ulong _Count) {
+	internal static unsafe int* AllocateInts(IntAllocator* b, ulong _Count) {
 		if (_Count > 4611686018427387903uL) {
 			abb();
 		}
@@ -535,10 +535,10 @@ internal static partial class Module1
 		return (int*)ptr;
 	}
 
-	internal static unsafe void DestroyDoubleRange(double* _First, double* _Last, du* _Al) {
+	internal static unsafe void DestroyDoubleRange(double* _First, double* _Last, DoubleAllocator* _Al) {
 	}
 
-	internal static unsafe double* AllocateDoubles(du* b, ulong _Count) {
+	internal static unsafe double* AllocateDoubles(DoubleAllocator* b, ulong _Count) {
 		if (_Count > 2305843009213693951uL) {
 			abb();
 		}
@@ -649,19 +649,19 @@ internal static partial class Module1
 		akk(b);
 	}
 
-	internal static unsafe void DestroySelectionRange(TableSelection.Selection* _First, TableSelection.Selection* _Last, ba* _Al) {
+	internal static unsafe void DestroySelectionRange(TableSelection.Selection* _First, TableSelection.Selection* _Last, SelectionAllocator* _Al) {
 	}
 
 	internal static unsafe void DestroyAkRange(ak* _First, ak* _Last, ew* _Al) {
 	}
 
-	internal static unsafe void DestroyUintRange(uint* _First, uint* _Last, ex* _Al) {
+	internal static unsafe void DestroyUintRange(uint* _First, uint* _Last, UintAllocator* _Al) {
 	}
 
 	internal static unsafe void DisposeEz(ez* b) {
 	}
 
-	internal static unsafe TableSelection.Selection* AllocateSelections(ba* b, ulong _Count) {
+	internal static unsafe TableSelection.Selection* AllocateSelections(SelectionAllocator* b, ulong _Count) {
 		if (_Count > 658812288346769700uL) {
 			abb();
 		}
@@ -697,7 +697,7 @@ internal static partial class Module1
 		return (ak*)ptr;
 	}
 
-	internal static unsafe uint* AllocateUints(ex* b, ulong _Count) {
+	internal static unsafe uint* AllocateUints(UintAllocator* b, ulong _Count) {
 		if (_Count > 4611686018427387903uL) {
 			abb();
 		}
@@ -742,7 +742,7 @@ internal static partial class Module1
 		*(long*)b = (long)anb((gc*)b);
 	}
 
-	internal static unsafe void DestroyByteRange(byte* _First, byte* _Last, gd* _Al) {
+	internal static unsafe void DestroyByteRange(byte* _First, byte* _Last, ByteAllocator* _Al) {
 	}
 
 	internal static unsafe fy* AllocateFy(gc* b, ulong _Count) {
@@ -1283,7 +1283,7 @@ internal static partial class Module1
 		*(long*)b = bbf((ib*)b);
 	}
 
-	internal static unsafe void DestroySortCriteriaRange(SortCriteria* _First, SortCriteria* _Last, ih* _Al) {
+	internal static unsafe void DestroySortCriteriaRange(SortCriteria* _First, SortCriteria* _Last, SortCriteriaAllocator* _Al) {
 	}
 
 	internal static unsafe void DestroyDrRange(dr* _First, dr* _Last, ii* _Al) {
@@ -1307,7 +1307,7 @@ internal static partial class Module1
 		return (ij*)ptr;
 	}
 
-	internal static unsafe FontRun* AllocateFontRuns(ic* b, ulong _Count) {
+	internal static unsafe FontRun* AllocateFontRuns(FontRunAllocator* b, ulong _Count) {
 		if (_Count > 115292150460684697uL) {
 			abb();
 		}
@@ -1325,7 +1325,7 @@ internal static partial class Module1
 		return (FontRun*)ptr;
 	}
 
-	internal static unsafe ImageInfo* AllocateImageInfos(ie* b, ulong _Count) {
+	internal static unsafe ImageInfo* AllocateImageInfos(ImageInfoAllocator* b, ulong _Count) {
 		if (_Count > 288230376151711743uL) {
 			abb();
 		}
@@ -1343,7 +1343,7 @@ internal static partial class Module1
 		return (ImageInfo*)ptr;
 	}
 
-	internal static unsafe NameUIData* AllocateNameUIData(ig* b, ulong _Count) {
+	internal static unsafe NameUIData* AllocateNameUIData(NameUIDataAllocator* b, ulong _Count) {
 		if (_Count > 177372539170284150uL) {
 			abb();
 		}
@@ -1361,7 +1361,7 @@ internal static partial class Module1
 		return (NameUIData*)ptr;
 	}
 
-	internal static unsafe SortCriteria* AllocateSortCriteria(ih* b, ulong _Count) {
+	internal static unsafe SortCriteria* AllocateSortCriteria(SortCriteriaAllocator* b, ulong _Count) {
 		if (_Count > 2305843009213693951uL) {
 			abb();
 		}

@@ -33,13 +33,13 @@ namespace NativeLayouts
     internal struct NativeBlock19 { }
     internal struct NativeBlock20 { }
     internal struct NativeBlock21 { }
-    internal struct NativeHandle { }
+    internal struct UnmanagedJsonExecutor { }
     internal struct UnmanagedExcelRange { }
     internal struct UnmanagedSelection { }
     internal struct UnmanagedStringAsyncResult { }
     internal struct UnmanagedBoolAsyncResult { }
     internal struct UnmanagedIntAsyncResult { }
-    internal struct eh { }
+    internal struct UnmanagedFormulaChecker { }
     internal struct WString { }
     internal struct LanguageSupport { }
     internal struct _iobuf { }
@@ -61,27 +61,27 @@ namespace NativeLayouts
     internal struct av { internal struct _Bxty { } }
     internal struct aw { internal struct _Bxty { } }
     internal struct ax { internal struct _Bxty { } }
-    internal struct ba { }
+    internal struct SelectionAllocator { }
     internal struct bb { }
     internal struct bc { }
     internal struct cb { }
     internal struct cm { }
     internal struct cp { }
-    internal struct cu { }
-    internal struct cv { }
-    internal struct cw { }
-    internal struct cz { }
+    internal struct PivotGroupByPartAllocator { }
+    internal struct PivotPageFilterItemAllocator { }
+    internal struct PivotDataFieldUIDataAllocator { }
+    internal struct UlongAllocator { }
     internal struct d { internal struct __clr_placement_new_t { } }
-    internal struct da { }
-    internal struct db { }
+    internal struct PivotFieldUIDataAllocator { }
+    internal struct IntAllocator { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct dr { }
     internal struct ds { }
-    internal struct du { }
+    internal struct DoubleAllocator { }
     internal struct e { internal struct __clr_placement_new_t { } }
     internal struct eg { }
     internal struct eo { internal struct reference { } }
     internal struct ew { }
-    internal struct ex { }
+    internal struct UintAllocator { }
     internal struct ez { }
     internal struct fp { }
     [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct fu { }
@@ -91,7 +91,7 @@ namespace NativeLayouts
     internal struct ga { }
     internal struct gb { }
     internal struct gc { }
-    internal struct gd { }
+    internal struct ByteAllocator { }
     internal struct gj { }
     internal struct gk { }
     internal struct gq { }
@@ -107,10 +107,10 @@ namespace NativeLayouts
     internal struct hy { }
     internal struct ia { }
     internal struct ib { }
-    internal struct ic { }
-    internal struct ie { }
-    internal struct ig { }
-    internal struct ih { }
+    internal struct FontRunAllocator { }
+    internal struct ImageInfoAllocator { }
+    internal struct NameUIDataAllocator { }
+    internal struct SortCriteriaAllocator { }
     internal struct ii { }
     [StructLayout(LayoutKind.Sequential, Size = 80)] internal struct ij { }
     internal struct jg { }

@@ -1164,7 +1164,7 @@ namespace ExcelLibInterop
             GC.KeepAlive(this);
         }
 
-        private unsafe NativeLayouts.eh* m_pUnmanagedImpl;
+        private unsafe NativeLayouts.UnmanagedFormulaChecker* m_pUnmanagedImpl;
     }
 }
 
