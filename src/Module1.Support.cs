@@ -57,17 +57,17 @@ internal static partial class Module1
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void* acg(ulong p0);
+	internal static extern unsafe void* AllocateLargeBlock(ulong p0);
 
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void abb();
+	internal static extern void ThrowLengthError();
 
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void acn(void* p0);
+	internal static extern unsafe void Deallocate(void* p0);
 
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -222,7 +222,7 @@ internal static partial class Module1
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe NumberFormatUIData* cmh(NumberFormatUIData* p0, NumberFormatUIData* p1);
+	internal static extern unsafe NumberFormatUIData* CopyNumberFormatUIData(NumberFormatUIData* p0, NumberFormatUIData* p1);
 
 	[DllImport("ExcelLib", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -285,23 +285,23 @@ internal static partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal static extern unsafe byte* RenderSelectedDrawing(int p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2, int* p3, int* p4);
 
-	// AllDomains::Count, and the default domain's start-up flags
-	internal static int zx;
+	// the domains the module is loaded in, and the default domain's start-up flags
+	internal static int domainCount;
 
-	internal static bool zz;
+	internal static bool initializedNativeFromCctor;
 
-	internal static bool zw;
+	internal static bool initializedPerProcess;
 
-	internal static bool zu;
+	internal static bool nativeStartupComplete;
 
-	internal static bool aac;
+	internal static bool initializedNative;
 
 	// the per-process exit list (begin and end encoded, size in entries)
-	internal static unsafe delegate*<void>* aao;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
 
-	internal static unsafe delegate*<void>* aas;
+	internal static unsafe delegate*<void>* __onexitend_m;
 
-	internal static ulong aap;
+	internal static ulong __exit_list_size;
 
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
 
@@ -313,16 +313,16 @@ internal static partial class Module1
 		int result = -1;
 		if (TryEnterManagedLock())
 		{
-			delegate*<void>* begin = (delegate*<void>*)DecodePointer(aao);
-			ulong count = (ulong)((delegate*<void>*)DecodePointer(aas) - begin);
-			if (count >= aap)
+			delegate*<void>* begin = (delegate*<void>*)DecodePointer(__onexitbegin_m);
+			ulong count = (ulong)((delegate*<void>*)DecodePointer(__onexitend_m) - begin);
+			if (count >= __exit_list_size)
 			{
-				aap = count + 32;
-				begin = (delegate*<void>*)(void*)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(long)(aap * 8));
+				__exit_list_size = count + 32;
+				begin = (delegate*<void>*)(void*)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(long)(__exit_list_size * 8));
 			}
 			begin[count] = (delegate*<void>)EncodePointer((void*)func);
-			aao = (delegate*<void>*)EncodePointer(begin);
-			aas = (delegate*<void>*)EncodePointer(begin + count + 1);
+			__onexitbegin_m = (delegate*<void>*)EncodePointer(begin);
+			__onexitend_m = (delegate*<void>*)EncodePointer(begin + count + 1);
 			result = 0;
 			TryExitManagedLock();
 		}
@@ -332,12 +332,12 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe void _exit_callback()
 	{
-		if (aap != 0)
+		if (__exit_list_size != 0)
 		{
-			RunExitList((delegate*<void>*)DecodePointer(aao), (delegate*<void>*)DecodePointer(aas));
-			aao = null;
-			aas = null;
-			aap = 0;
+			RunExitList((delegate*<void>*)DecodePointer(__onexitbegin_m), (delegate*<void>*)DecodePointer(__onexitend_m));
+			__onexitbegin_m = null;
+			__onexitend_m = null;
+			__exit_list_size = 0;
 			ReleaseInitRef();
 		}
 	}
@@ -371,14 +371,14 @@ internal static partial class Module1
 	}
 
 	// exit handlers: the domain's start-up state goes back to its first values
-	internal static void auj()
+	internal static void ResetDomainFlags()
 	{
 		ResetExitHookFlag();
 		ResetExitHandledFlag();
 		ResetNativeInitialized();
 	}
 
-	internal static void aul()
+	internal static void ResetDomainProgress()
 	{
 		ResetStartupProgressA();
 		ResetStartupProgressB();
@@ -386,63 +386,61 @@ internal static partial class Module1
 		ResetExitProgressB();
 	}
 
-	// DefaultDomain::HasPerProcess: the module's per-process work is its exit list
+	// the module's per-process work is its exit list
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bgc()
+	internal static bool HasPerProcess()
 	{
 		return true;
 	}
 
-	// DefaultDomain::HasNative: the native part is the engine, which starts itself
+	// the native part is the engine, which starts itself
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bgd()
+	internal static bool HasNative()
 	{
 		return false;
 	}
 
-	// DefaultDomain::Initialize: the per-process part of the start-up, once
+	// the per-process part of the start-up, once
 	[SecurityCritical]
-	internal static void bgg()
+	internal static void InitializeDefaultDomain()
 	{
-		if (ShouldRunNativeShutdown())
+		if (NeedsInitialization())
 		{
 			_initatexit_m();
 			RegisterFirstExitHandler();
 			RegisterSecondExitHandler();
-			zw = true;
+			initializedPerProcess = true;
 		}
 	}
 
-	// LanguageSupport::_Initialize
 	[SecurityCritical]
-	internal static unsafe void bgu(LanguageSupport* b)
+	internal static unsafe void InitializeLanguageSupport(LanguageSupport* b)
 	{
 		nativeInitialized = AppDomain.CurrentDomain.IsDefaultAppDomain();
 		OnDefaultAppDomainInitFailed(b);
 		_initatexit_app_domain();
 		exitHookRegistered = 1;
 		OnUnloadRegistrationFailed(b);
-		zu = true;
+		nativeStartupComplete = true;
 	}
 
-	// LanguageSupport::UninitializeDefaultDomain
 	[SecurityCritical]
-	internal static unsafe void bgx()
+	internal static unsafe void UninitializeDefaultDomain()
 	{
-		if (zw || aac)
+		if (initializedPerProcess || initializedNative)
 		{
 			RunExitCallbackCookie(null);
 		}
 	}
 
 	[SecurityCritical]
-	internal static unsafe void bhk(object value)
+	internal static unsafe void StoreManagedValue(object value)
 	{
 		managedValueHandle = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(value));
 	}
 
 	[SecurityCritical]
-	internal static unsafe object bhl()
+	internal static unsafe object LoadManagedValue()
 	{
 		if (managedValueHandle == null)
 		{
@@ -452,7 +450,7 @@ internal static partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static unsafe void bhm()
+	internal static unsafe void FreeManagedValue()
 	{
 		GCHandle.FromIntPtr(new IntPtr(managedValueHandle)).Free();
 		managedValueHandle = null;

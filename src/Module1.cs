@@ -345,7 +345,7 @@ internal static partial class Module1
 		ulong num = (ulong)(*(long*)_Capacity);
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -358,7 +358,7 @@ internal static partial class Module1
 	}
 
 	internal static unsafe void DeallocateCa(NativeBlock11* b) {
-		acn(b);
+		Deallocate(b);
 	}
 
 	internal static unsafe void DisposeArAllocator(ar* b) {
@@ -373,12 +373,12 @@ internal static partial class Module1
 
 	internal static unsafe char* AllocateCharBuffer(bc* b, ulong _Count) {
 		if (_Count > 9223372036854775807uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 1;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -429,12 +429,12 @@ internal static partial class Module1
 
 	internal static unsafe PivotGroupByPart* AllocatePivotGroupByParts(PivotGroupByPartAllocator* b, ulong _Count) {
 		if (_Count > 4611686018427387903uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 2;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -447,12 +447,12 @@ internal static partial class Module1
 
 	internal static unsafe PivotPageFilterItem* AllocatePivotPageFilterItems(PivotPageFilterItemAllocator* b, ulong _Count) {
 		if (_Count > 461168601842738790uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 40;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -465,12 +465,12 @@ internal static partial class Module1
 
 	internal static unsafe PivotDataFieldUIData* AllocatePivotDataFieldUIData(PivotDataFieldUIDataAllocator* b, ulong _Count) {
 		if (_Count > 177372539170284150uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 104;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -483,12 +483,12 @@ internal static partial class Module1
 
 	internal static unsafe ulong* AllocateUlongs(UlongAllocator* b, ulong _Count) {
 		if (_Count > 2305843009213693951uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 3;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -501,12 +501,12 @@ internal static partial class Module1
 
 	internal static unsafe PivotFieldUIData* AllocatePivotFieldUIData(PivotFieldUIDataAllocator* b, ulong _Count) {
 		if (_Count > 209622091746699450uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 88;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -519,12 +519,12 @@ internal static partial class Module1
 
 	internal static unsafe int* AllocateInts(IntAllocator* b, ulong _Count) {
 		if (_Count > 4611686018427387903uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 2;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -540,12 +540,12 @@ internal static partial class Module1
 
 	internal static unsafe double* AllocateDoubles(DoubleAllocator* b, ulong _Count) {
 		if (_Count > 2305843009213693951uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 3;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -558,12 +558,12 @@ internal static partial class Module1
 
 	internal static unsafe ag* AllocateAgs(cb* b, ulong _Count) {
 		if (_Count > 576460752303423487uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 5;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -663,12 +663,12 @@ internal static partial class Module1
 
 	internal static unsafe TableSelection.Selection* AllocateSelections(SelectionAllocator* b, ulong _Count) {
 		if (_Count > 658812288346769700uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 28;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -681,12 +681,12 @@ internal static partial class Module1
 
 	internal static unsafe ak* AllocateAks(ew* b, ulong _Count) {
 		if (_Count > 9223372036854775807uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 1;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -699,12 +699,12 @@ internal static partial class Module1
 
 	internal static unsafe uint* AllocateUints(UintAllocator* b, ulong _Count) {
 		if (_Count > 4611686018427387903uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 2;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -747,12 +747,12 @@ internal static partial class Module1
 
 	internal static unsafe fy* AllocateFy(gc* b, ulong _Count) {
 		if (_Count > 288230376151711743uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 64;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -773,12 +773,12 @@ internal static partial class Module1
 
 	internal static unsafe fu* AllocateFu(ga* b, ulong _Count) {
 		if (_Count > 461168601842738790uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 40;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -791,12 +791,12 @@ internal static partial class Module1
 
 	internal static unsafe char* AllocateCharsB(bb* b, ulong _Count) {
 		if (_Count > 9223372036854775807uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 1;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -854,12 +854,12 @@ internal static partial class Module1
 
 	internal static unsafe void RegisterFirstExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&auj));
+		_atexit_m((delegate*<void>)(&ResetDomainFlags));
 	}
 
 	internal static unsafe void RegisterSecondExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&aul));
+		_atexit_m((delegate*<void>)(&ResetDomainProgress));
 	}
 
 	internal static unsafe string WStringToString(WString* str)
@@ -1291,12 +1291,12 @@ internal static partial class Module1
 
 	internal static unsafe ij* AllocateIj(ib* b, ulong _Count) {
 		if (_Count > 230584300921369395uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 80;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -1309,12 +1309,12 @@ internal static partial class Module1
 
 	internal static unsafe FontRun* AllocateFontRuns(FontRunAllocator* b, ulong _Count) {
 		if (_Count > 115292150460684697uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 160;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -1327,12 +1327,12 @@ internal static partial class Module1
 
 	internal static unsafe ImageInfo* AllocateImageInfos(ImageInfoAllocator* b, ulong _Count) {
 		if (_Count > 288230376151711743uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 6;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -1345,12 +1345,12 @@ internal static partial class Module1
 
 	internal static unsafe NameUIData* AllocateNameUIData(NameUIDataAllocator* b, ulong _Count) {
 		if (_Count > 177372539170284150uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count * 104;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -1363,12 +1363,12 @@ internal static partial class Module1
 
 	internal static unsafe SortCriteria* AllocateSortCriteria(SortCriteriaAllocator* b, ulong _Count) {
 		if (_Count > 2305843009213693951uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 3;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -1381,12 +1381,12 @@ internal static partial class Module1
 
 	internal static unsafe hc* AllocateHc(hy* b, ulong _Count) {
 		if (_Count > 2305843009213693951uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 3;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -1423,12 +1423,12 @@ internal static partial class Module1
 
 	internal static unsafe dr* AllocateDr(ii* b, ulong _Count) {
 		if (_Count > 2305843009213693951uL) {
-			abb();
+			ThrowLengthError();
 		}
 		ulong num = _Count << 3;
 		void* ptr;
 		if (num >= 4096) {
-			ptr = acg(num);
+			ptr = AllocateLargeBlock(num);
 		} else {
 			if (num != 0) {
 				ptr = @new(num);
@@ -1442,7 +1442,7 @@ internal static partial class Module1
 	internal static unsafe void FreeJgBuffer(jg* b) {
 		ulong num = (ulong)(*(long*)b);
 		if (num != 0) {
-			acn((void*)num);
+			Deallocate((void*)num);
 		}
 	}
 
@@ -1492,15 +1492,15 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ShouldRunNativeShutdown()
+	internal static bool NeedsInitialization()
 	{
-		return (bgc() && !zw) || (bgd() && !aac && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+		return (HasPerProcess() && !initializedPerProcess) || (HasNative() && !initializedNative && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsNativeStartupComplete()
 	{
-		return zu;
+		return nativeStartupComplete;
 	}
 
 	internal static void ResetExitHookFlag()
@@ -1542,7 +1542,7 @@ internal static partial class Module1
 	internal static unsafe void OnDefaultAppDomainInitFailed(LanguageSupport* b)
 	{
 		SetNativeModuleError((ModuleErrorSlot*)b, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		bgg();
+		InitializeDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
@@ -1563,14 +1563,14 @@ internal static partial class Module1
 	internal static unsafe int RunExitCallbackCookie(void* cookie)
 	{
 		_exit_callback();
-		zw = false;
-		if (zz)
+		initializedPerProcess = false;
+		if (initializedNativeFromCctor)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			zz = false;
+			initializedNativeFromCctor = false;
 		}
-		aac = false;
+		initializedNative = false;
 		return 0;
 	}
 
@@ -1581,11 +1581,11 @@ internal static partial class Module1
 	{
 		if (exitHookRegistered != 0 && Interlocked.Exchange(ref exitHandled, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref zx) == 0;
+			bool flag = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallback();
 			if (flag)
 			{
-				bgx();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -1597,11 +1597,11 @@ internal static partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref zx) == 0;
+			bool flag = Interlocked.Decrement(ref domainCount) == 0;
 			RunAppExitCallback();
 			if (flag)
 			{
-				bgx();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception nestedException)
@@ -1643,10 +1643,10 @@ internal static partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref zx);
+				Interlocked.Increment(ref domainCount);
 				flag = true;
 			}
-			bgu(b);
+			InitializeLanguageSupport(b);
 		}
 		catch (Exception innerException)
 		{
@@ -1720,7 +1720,7 @@ internal static partial class Module1
 	internal static unsafe void SetManagedValue(object value)
 	{
 		managedValueHandle = null;
-		bhk(value);
+		StoreManagedValue(value);
 	}
 
 	[DebuggerStepThrough]
@@ -1729,7 +1729,7 @@ internal static partial class Module1
 	internal static bool HasManagedValue()
 	{
 		int result;
-		if (bhl() == null) {
+		if (LoadManagedValue() == null) {
 			result = 0;
 		} else {
 			result = 1;
@@ -1756,7 +1756,7 @@ internal static partial class Module1
 		initRefCount = initRefCount + -1;
 		if (initRefCount == 0)
 		{
-			bhm();
+			FreeManagedValue();
 		}
 	}
 
@@ -1764,14 +1764,14 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static void EnterManagedLock()
 	{
-		Monitor.Enter(bhl());
+		Monitor.Enter(LoadManagedValue());
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void ExitManagedLock()
 	{
-		Monitor.Exit(bhl());
+		Monitor.Exit(LoadManagedValue());
 	}
 
 	[DebuggerStepThrough]
@@ -1827,9 +1827,9 @@ internal static partial class Module1
 		if (EnsureManagedValue() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			aao = (delegate*<void>*)EncodePointer((void*)intPtr);
-			aas = aao;
-			aap = 32uL;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer((void*)intPtr);
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32uL;
 			result = 1;
 		}
 		return result;

@@ -12,7 +12,7 @@ namespace quarefen.excel
         {
             if (target != null)
             {
-                Module1.cmh(target, source);
+                Module1.CopyNumberFormatUIData(target, source);
             }
         }
     }
