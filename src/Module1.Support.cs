@@ -8,7 +8,7 @@ using System.Security;
 using quarefen.excel;
 using NativeLayouts;
 
-namespace c {
+namespace CrtImplementationDetails {
 
 internal enum Progress
 {

@@ -9,7 +9,7 @@ using System.Windows.Media;
 using quarefen.excel;
 using NativeLayouts;
 
-namespace c {
+namespace CrtImplementationDetails {
 
 internal static partial class Module1
 {

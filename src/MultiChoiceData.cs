@@ -5,7 +5,7 @@ using System.Security;
 using System.Runtime.ConstrainedExecution;
 using System.Collections.Generic;
 using quarefen.excel;
-using c;
+using CrtImplementationDetails;
 using ExcelLibInterop;
 namespace ExcelLibInterop
 {

@@ -1,5 +1,5 @@
 using System.Runtime.InteropServices;
-using c;
+using CrtImplementationDetails;
 
 namespace quarefen.excel
 {

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using NativeLayouts;
-using c;
+using CrtImplementationDetails;
 
 namespace ExcelLibInterop
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using c;
+using CrtImplementationDetails;
 using ExcelLibInterop;
 using NativeLayouts;
 using Xunit;
