@@ -341,8 +341,8 @@ internal static partial class Module1
 	}
 
 	internal static unsafe sbyte* AllocateWithCapacity(aq* _Al, ulong* _Capacity) {
-		*(long*)_Capacity = *(long*)_Capacity + 1;
-		ulong num = (ulong)(*(long*)_Capacity);
+		*_Capacity = *_Capacity + 1;
+		ulong num = *_Capacity;
 		void* ptr;
 		if (num >= 4096) {
 			ptr = AllocateLargeBlock(num);
@@ -353,7 +353,7 @@ internal static partial class Module1
 				ptr = null;
 			}
 		}
-		*(long*)_Capacity = *(long*)_Capacity + -1;
+		*_Capacity = *_Capacity - 1;
 		return (sbyte*)ptr;
 	}
 
@@ -594,34 +594,25 @@ internal static partial class Module1
 	}
 
 	internal static uint ColorToRgb(Color Color) {
-		int num = Color.R << 8;
-		int num2 = Color.G | num;
-		int num3 = num2 << 8;
-		return (uint)(Color.B | num3);
+		return (uint)(Color.B | ((Color.G | (Color.R << 8)) << 8));
 	}
 
 	[SpecialName]
 	internal static unsafe AsyncTaskCallbackSlot* AssignAsyncTaskCallbackHandle(AsyncTaskCallbackSlot* b, AsyncTaskCallbackSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe void FreePasswordProviderHandle(PasswordProviderSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[SpecialName]
 	internal static unsafe PasswordProviderSlot* AssignPasswordProviderHandle(PasswordProviderSlot* b, PasswordProviderSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
@@ -635,9 +626,7 @@ internal static partial class Module1
 
 	[SpecialName]
 	internal static unsafe ProgressBarSlot* AssignProgressBarHandle(ProgressBarSlot* b, ProgressBarSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
@@ -818,12 +807,7 @@ internal static partial class Module1
 	}
 
 	internal static uint ColorToArgb(Color Color) {
-		int num = Color.A << 8;
-		int num2 = Color.R | num;
-		int num3 = num2 << 8;
-		int num4 = Color.G | num3;
-		int num5 = num4 << 8;
-		return (uint)(Color.B | num5);
+		return (uint)(Color.B | ((Color.G | ((Color.R | (Color.A << 8)) << 8)) << 8));
 	}
 
 	internal static unsafe void DisposeViewerRedirector(ExcelLibInterop.IViewerUnmanagedRedeirector* b, ChartData* data) {
@@ -913,189 +897,152 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.ITableViewListener GetTableViewListener(TableViewListenerSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.ITableViewListener)target.Target;
+		return (ExcelLibInterop.ITableViewListener)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe TableViewListenerSlot* SetTableViewListener(TableViewListenerSlot* b, ExcelLibInterop.ITableViewListener t) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe void ReleaseTableViewListener(TableViewListenerSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
 	internal static unsafe TableViewListenerSlot* AllocateTableViewListenerHandle(TableViewListenerSlot* b) {
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.IClipboardClientConverter GetClipboardConverter(ClipboardConverterSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.IClipboardClientConverter)target.Target;
+		return (ExcelLibInterop.IClipboardClientConverter)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe ClipboardConverterSlot* SetClipboardConverter(ClipboardConverterSlot* b, ExcelLibInterop.IClipboardClientConverter t) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe void ReleaseClipboardConverter(ClipboardConverterSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
 	internal static unsafe ClipboardConverterSlot* AllocateClipboardConverterHandle(ClipboardConverterSlot* b) {
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.ICrashlytics GetCrashlytics(CrashlyticsSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.ICrashlytics)target.Target;
+		return (ExcelLibInterop.ICrashlytics)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe CrashlyticsSlot* SetCrashlytics(CrashlyticsSlot* b, ExcelLibInterop.ICrashlytics t) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe void ReleaseCrashlytics(CrashlyticsSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
 	internal static unsafe CrashlyticsSlot* AllocateCrashlyticsHandle(CrashlyticsSlot* b) {
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.AsyncTaskCallback GetAsyncTaskCallback(AsyncTaskCallbackSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.AsyncTaskCallback)target.Target;
+		return (ExcelLibInterop.AsyncTaskCallback)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe AsyncTaskCallbackSlot* SetAsyncTaskCallback(AsyncTaskCallbackSlot* b, ExcelLibInterop.AsyncTaskCallback t) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe void ReleaseAsyncTaskCallback(AsyncTaskCallbackSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.AsyncProgressTracker GetProgressBar(ProgressBarSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.AsyncProgressTracker)target.Target;
+		return (ExcelLibInterop.AsyncProgressTracker)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe ProgressBarSlot* SetProgressBar(ProgressBarSlot* b, ExcelLibInterop.AsyncProgressTracker t) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe void ReleaseProgressBar(ProgressBarSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.LogWriter GetLogWriter(LogWriterSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.LogWriter)target.Target;
+		return (ExcelLibInterop.LogWriter)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.LogWriter GetLogWriterCopy(LogWriterSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.LogWriter)target.Target;
+		return (ExcelLibInterop.LogWriter)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe void ReleaseLogWriter(LogWriterSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[SpecialName]
 	internal static unsafe LogWriterSlot* AssignLogWriterHandle(LogWriterSlot* b, LogWriterSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
 	internal static unsafe LogWriterSlot* AllocateLogWriterHandle(LogWriterSlot* b) {
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
@@ -1105,114 +1052,91 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.EventsSubscriber GetEventsSubscriber(EventsSubscriberSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.EventsSubscriber)target.Target;
+		return (ExcelLibInterop.EventsSubscriber)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.EventsSubscriber GetEventsSubscriberCopy(EventsSubscriberSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.EventsSubscriber)target.Target;
+		return (ExcelLibInterop.EventsSubscriber)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe void ReleaseEventsSubscriber(EventsSubscriberSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[SpecialName]
 	internal static unsafe EventsSubscriberSlot* AssignEventsSubscriberHandle(EventsSubscriberSlot* b, EventsSubscriberSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
 	internal static unsafe EventsSubscriberSlot* AllocateEventsSubscriberHandle(EventsSubscriberSlot* b) {
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.ResourceProviderBase GetResourceProvider(ResourceProviderSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.ResourceProviderBase)target.Target;
+		return (ExcelLibInterop.ResourceProviderBase)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe ResourceProviderSlot* SetResourceProvider(ResourceProviderSlot* b, ExcelLibInterop.ResourceProviderBase t) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe void ReleaseResourceProvider(ResourceProviderSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
 	internal static unsafe ResourceProviderSlot* AllocateResourceProviderHandle(ResourceProviderSlot* b) {
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.Viewer GetViewer(ViewerSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.Viewer)target.Target;
+		return (ExcelLibInterop.Viewer)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe ViewerSlot* SetViewer(ViewerSlot* b, ExcelLibInterop.Viewer t) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe void ReleaseViewer(ViewerSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
 	[SpecialName]
 	internal static unsafe ViewerSlot* AssignViewerHandle(ViewerSlot* b, ViewerSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
 	internal static unsafe ViewerSlot* AllocateViewerHandle(ViewerSlot* b) {
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
@@ -1222,61 +1146,47 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.PasswordProviderBase GetPasswordProvider(PasswordProviderSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.PasswordProviderBase)target.Target;
+		return (ExcelLibInterop.PasswordProviderBase)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static unsafe PasswordProviderSlot* SetPasswordProvider(PasswordProviderSlot* b, ExcelLibInterop.PasswordProviderBase t) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
 	internal static unsafe PasswordProviderSlot* AllocatePasswordProviderHandle(PasswordProviderSlot* b) {
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.IClipboardClientConverter GetClipboardConverterCopy(ClipboardConverterSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.IClipboardClientConverter)target.Target;
+		return (ExcelLibInterop.IClipboardClientConverter)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.ICrashlytics GetCrashlyticsCopy(CrashlyticsSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.ICrashlytics)target.Target;
+		return (ExcelLibInterop.ICrashlytics)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.ResourceProviderBase GetResourceProviderCopy(ResourceProviderSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.ResourceProviderBase)target.Target;
+		return (ExcelLibInterop.ResourceProviderBase)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.Viewer GetViewerCopy(ViewerSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.Viewer)target.Target;
+		return (ExcelLibInterop.Viewer)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecuritySafeCritical]
 	internal static unsafe ExcelLibInterop.PasswordProviderBase GetPasswordProviderCopy(PasswordProviderSlot* b) {
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (ExcelLibInterop.PasswordProviderBase)target.Target;
+		return (ExcelLibInterop.PasswordProviderBase)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	internal static unsafe void DisposeHv(hv* b) {
@@ -1399,25 +1309,19 @@ internal static partial class Module1
 
 	[SpecialName]
 	internal static unsafe ClipboardConverterSlot* AssignClipboardConverterHandle(ClipboardConverterSlot* b, ClipboardConverterSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
 	[SpecialName]
 	internal static unsafe CrashlyticsSlot* AssignCrashlyticsHandle(CrashlyticsSlot* b, CrashlyticsSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
 	[SpecialName]
 	internal static unsafe ResourceProviderSlot* AssignResourceProviderHandle(ResourceProviderSlot* b, ResourceProviderSlot* r) {
-		IntPtr intPtr = new IntPtr(*(long*)r);
-		GCHandle target = (GCHandle)intPtr;
-		*(long*)b = (nint)GCHandle.Alloc(target.Target);
+		*(long*)b = (nint)GCHandle.Alloc(GCHandle.FromIntPtr(new IntPtr(*(long*)r)).Target);
 		return b;
 	}
 
@@ -1669,18 +1573,15 @@ internal static partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe string GetNativeModuleError(ModuleErrorSlot* b)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle target = (GCHandle)intPtr;
-		return (string)target.Target;
+		return (string)GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static unsafe ModuleErrorSlot* SetNativeModuleError(ModuleErrorSlot* b, string t)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+		handle.Target = t;
 		return b;
 	}
 
@@ -1688,9 +1589,7 @@ internal static partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeNativeModuleError(ModuleErrorSlot* b)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)b);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		gCHandle.Free();
+		GCHandle.FromIntPtr(new IntPtr(*(long*)b)).Free();
 		*(long*)b = 0;
 	}
 
@@ -1698,8 +1597,7 @@ internal static partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe ModuleErrorSlot* AllocateNativeModuleError(ModuleErrorSlot* b)
 	{
-		IntPtr intPtr = (nint)GCHandle.Alloc(null);
-		*(long*)b = (nint)(void*)intPtr;
+		*(long*)b = (nint)GCHandle.Alloc(null);
 		return b;
 	}
 
@@ -1709,8 +1607,7 @@ internal static partial class Module1
 	{
 		if (managedValueHandle != null)
 		{
-			IntPtr intPtr = new IntPtr(managedValueHandle);
-			return (ValueType)GCHandle.FromIntPtr(intPtr);
+			return (ValueType)GCHandle.FromIntPtr(new IntPtr(managedValueHandle));
 		}
 		return null;
 	}
@@ -1728,13 +1625,7 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasManagedValue()
 	{
-		int result;
-		if (LoadManagedValue() == null) {
-			result = 0;
-		} else {
-			result = 1;
-		}
-		return (byte)result != 0;
+		return LoadManagedValue() != null;
 	}
 
 	[SecurityCritical]
@@ -1746,14 +1637,14 @@ internal static partial class Module1
 			SetManagedValue(new object());
 			initRefCount = 0;
 		}
-		initRefCount = initRefCount + 1;
+		initRefCount++;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void DecrementInitRef()
 	{
-		initRefCount = initRefCount + -1;
+		initRefCount--;
 		if (initRefCount == 0)
 		{
 			FreeManagedValue();
@@ -1822,12 +1713,10 @@ internal static partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (EnsureManagedValue() == flag)
+		if (EnsureManagedValue())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			__onexitbegin_m = (delegate*<void>*)EncodePointer((void*)intPtr);
+			__onexitbegin_m = (delegate*<void>*)EncodePointer((void*)Marshal.AllocHGlobal(256));
 			__onexitend_m = __onexitbegin_m;
 			__exit_list_size = 32uL;
 			result = 1;
@@ -1839,11 +1728,9 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (EnsureManagedValue() == flag)
+		if (EnsureManagedValue())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer((void*)intPtr);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer((void*)Marshal.AllocHGlobal(256));
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32uL;
 		}
