@@ -583,7 +583,7 @@ internal static partial class Module1
 		return result;
 	}
 
-	internal static unsafe void delete(void* A_0, void* A_1, d.__clr_placement_new_t A_2) {
+	internal static unsafe void delete(void* block, void* place, d.__clr_placement_new_t tag) {
 	}
 
 	internal static unsafe void DisposeTableSelection(TableSelection* b) {
@@ -796,13 +796,13 @@ internal static partial class Module1
 		return (char*)ptr;
 	}
 
-	internal static unsafe void delete(void* A_0, void* A_1, e.__clr_placement_new_t A_2) {
+	internal static unsafe void delete(void* block, void* place, e.__clr_placement_new_t tag) {
 	}
 
 	internal static unsafe void DisposeRefCountBase(_Ref_count_base* b) {
 	}
 
-	internal static unsafe void* GetRefCountTarget(_Ref_count_base* b, type_info* A_0) {
+	internal static unsafe void* GetRefCountTarget(_Ref_count_base* b, type_info* type) {
 		return null;
 	}
 
@@ -1481,7 +1481,7 @@ internal static partial class Module1
 	[SecurityCritical]
 	[PrePrepareMethod]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static void OnProcessExit(object A_0, EventArgs A_1)
+	internal static void OnProcessExit(object sender, EventArgs e)
 	{
 		if (exitHookRegistered != 0 && Interlocked.Exchange(ref exitHandled, 1) == 0)
 		{
