@@ -1,8 +1,9 @@
 /*
  * Stand-in for the native spreadsheet engine (ExcelLib, native namespace quarefen::excel),
  * which is not part of this project and can't be had here. It implements only the entry
- * points that the library reaches at run time in its tests and example: the range made from a table selection,
- * its A1 text as a WString (UTF-16), its release, and WStringToChars/ReleaseWString.
+ * points that the library reaches at run time in its tests and example: the range made
+ * from a table selection, its A1 text as a WString (UTF-16), its release, and
+ * WStringToChars/ReleaseWString.
  * Rows and columns are 0-based: row 1, column 2 is C2.
  */
 #include <stdint.h>
